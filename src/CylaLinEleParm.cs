@@ -300,6 +300,27 @@ namespace TelmeNex
     }
 
     /// <summary>
+    /// 标签全部参数
+    /// </summary>
+    public interface AllLabelConfig : BaseLabelConfig, DrawLabelConfig, PrintLabelConfig
+    {
+    }
+
+    /// <summary>
+    /// 元素参数
+    /// </summary>
+    public interface BaseEleParma
+    {
+    }
+
+    /// <summary>
+    /// 数据源
+    /// </summary>
+    public interface DataSourceI
+    {
+    }
+
+    /// <summary>
     /// 操作类型 当前操作类型
     /// </summary>
     public enum OnPaintOption

@@ -373,15 +373,4 @@ namespace TelmeNex
         }
         #endregion
     }
-    public enum MirrorType
-    {
-        /// <summary>
-        /// 水平
-        /// </summary>
-        Hori,
-        /// <summary>
-        /// 垂直
-        /// </summary>
-        Vert
-    }
 }

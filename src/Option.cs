@@ -5,7 +5,7 @@ namespace TelmeNex
     /// <summary>
     /// Carries the paint option chosen by the user to listeners.
     /// </summary>
-    public class OptionEventArgs : EventArgs
+    public partial class OptionEventArgs : EventArgs
     {
         public OnPaintOption PaintOption;
 
@@ -18,7 +18,7 @@ namespace TelmeNex
     /// <summary>
     /// Reports which elements changed and whether undo and redo are now possible.
     /// </summary>
-    public class PropertyEventArgs : EventArgs
+    public partial class PropertyEventArgs : EventArgs
     {
         public CsEleBase[] ele;
 

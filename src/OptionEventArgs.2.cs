@@ -5,7 +5,7 @@ namespace TelmeNex
     /// <summary>
     /// 选项变化消息参数
     /// </summary>
-    public class OptionEventArgs : EventArgs
+    public partial class OptionEventArgs : EventArgs
     {
         /// <summary>
         /// Stored as an int, but read back only through message.

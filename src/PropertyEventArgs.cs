@@ -5,7 +5,7 @@ namespace TelmeNex
     /// <summary>
     /// Carries a reference to the config of the selected object, not a copy.
     /// </summary>
-    public class PropertyEventArgs : EventArgs
+    public partial class PropertyEventArgs : EventArgs
     {
         /// <summary>
         /// May be whatever the sender passes, including null; nothing here checks it.

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace TelmeNex
+{
+    public partial class FormBarCodePro : Form
+    {
+        public TabControl tabControl1 = new TabControl();
+
+        public FormBarCodePro(CsBarcode e)
+        {
+            for (int i = 0; i < 4; i++)
+                tabControl1.TabPages.Add(new TabPage());
+        }
+    }
+}
