@@ -1,4 +1,5 @@
-using System.Drawing;
+using System.Collections;
+using System.IO;
 using TelmeNex;
 using Xunit;
 
@@ -6,6 +7,12 @@ namespace TelmeNex.Tests
 {
     public class BoardTests
     {
+        static int[] Box(object e)
+        {
+            CsEleBase b = (CsEleBase)e;
+            return new[] { b.Start_X, b.Start_Y, b.End_X, b.End_Y };
+        }
+
         [Fact]
         public void RectangleAndLineDrawnFromTheBoard()
         {
@@ -13,16 +20,173 @@ namespace TelmeNex.Tests
             board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
             board.Draw(OnPaintOption.Line, 20, 150, 220, 150);
 
-            CsEleRect rect = Assert.IsType<CsEleRect>(board.sPaintBoard.SList[0]);
-            Assert.Equal(new[] { 40, 40, 240, 160 }, new[] { rect.Start_X, rect.Start_Y, rect.End_X, rect.End_Y });
-            CsEleLine line = Assert.IsType<CsEleLine>(board.sPaintBoard.SList[1]);
-            Assert.Equal(new[] { 40, 300, 440, 300 }, new[] { line.Start_X, line.Start_Y, line.End_X, line.End_Y });
+            Assert.IsType<CsEleRect>(board.sPaintBoard.SList[0]);
+            Assert.Equal(new[] { 40, 40, 240, 160 }, Box(board.sPaintBoard.SList[0]));
+            Assert.IsType<CsEleLine>(board.sPaintBoard.SList[1]);
+            Assert.Equal(new[] { 40, 300, 440, 300 }, Box(board.sPaintBoard.SList[1]));
 
             board.sPaintBoard.ClearSelecectFlag();
             board.DoReFresh(true);
             Assert.True(board.WinGridBmp.GetPixel(20, 50).R < 128);
             Assert.True(board.WinGridBmp.GetPixel(100, 150).R < 128);
             Assert.True(board.WinGridBmp.GetPixel(60, 50).R > 200);
+        }
+
+        [Fact]
+        public void MoveAndResizeAreUndoneAndRedone()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
+            object rect = board.sPaintBoard.SList[0];
+
+            board.Drag(70, 50, 90, 60);
+            Assert.Equal(new[] { 80, 60, 280, 180 }, Box(rect));
+            board.Drag(140, 90, 160, 100);
+            Assert.Equal(new[] { 80, 60, 320, 200 }, Box(rect));
+
+            board.DoUndo();
+            Assert.Equal(new[] { 80, 60, 280, 180 }, Box(rect));
+            board.DoUndo();
+            Assert.Equal(new[] { 40, 40, 240, 160 }, Box(rect));
+            board.DoRedo();
+            Assert.Equal(new[] { 80, 60, 280, 180 }, Box(rect));
+            board.DoUndo();
+            board.DoUndo();
+            Assert.Empty(board.sPaintBoard.SList);
+            Assert.False(board.GetUndoEnabled());
+        }
+
+        [Fact]
+        public void GroupMovesItsMembersAndUngroups()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 60, 40);
+            board.Draw(OnPaintOption.Ellipse, 80, 60, 120, 100);
+            board.selectall();
+            board.DoGroupSelect();
+
+            CsEleGroup group = Assert.IsType<CsEleGroup>(Assert.Single(board.sPaintBoard.SList));
+            Assert.Equal(new[] { 40, 40, 240, 200 }, Box(group));
+            Assert.All(group.members.ToArray(), m => Assert.True(((CsEleBase)m).IsGrouped));
+
+            board.Drag(100, 60, 110, 70);
+            Assert.Equal(new[] { 60, 60, 260, 220 }, Box(group));
+
+            ArrayList members = board.sPaintBoard.SList;
+            board.DoDeGroupSelect();
+            Assert.Equal(2, members.Count);
+            Assert.Equal(new[] { 60, 60, 140, 100 }, Box(members[0]));
+            Assert.Equal(new[] { 180, 140, 260, 220 }, Box(members[1]));
+            Assert.False(((CsEleBase)members[1]).IsGrouped);
+        }
+
+        [Fact]
+        public void SavedLabelLoadsTheSameElements()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
+            board.Draw(OnPaintOption.Line, 20, 150, 220, 150);
+            board.filePath = Path.Combine(Path.GetTempPath(), "telmenex-test.lap");
+
+            Assert.Equal(board.filePath, board.DoSaveLabel());
+
+            TestBoard loaded = new TestBoard();
+            Assert.True(loaded.DoLoadLabel(File.OpenRead(board.filePath)));
+            Assert.Equal(2, loaded.sPaintBoard.SList.Count);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.IsType(board.sPaintBoard.SList[i].GetType(), loaded.sPaintBoard.SList[i]);
+                Assert.Equal(Box(board.sPaintBoard.SList[i]), Box(loaded.sPaintBoard.SList[i]));
+            }
+        }
+
+        [Fact]
+        public void CopyCutPasteAndDelete()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
+            board.DoCopySelected();
+            board.DoPasteSelected();
+            ArrayList list = board.sPaintBoard.SList;
+            Assert.Equal(2, list.Count);
+            Assert.Equal(new[] { 15, 15, 215, 135 }, Box(list[1]));
+
+            board.DoCutSelected();
+            Assert.Single(list);
+            board.DoPasteSelected();
+            Assert.Equal(2, list.Count);
+
+            board.DoDeleteSelected();
+            Assert.Single(list);
+            board.DoUndo();
+            Assert.Equal(2, list.Count);
+        }
+
+        [Fact]
+        public void AlignLayersAndLock()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
+            board.Draw(OnPaintOption.Rect, 60, 100, 160, 140);
+            ArrayList list = board.sPaintBoard.SList;
+            object a = list[0], b = list[1];
+
+            board.selectall();
+            board.DoLeftAlign();
+            board.DoUpAlign();
+            Assert.Equal(new[] { 40, 40, 240, 120 }, Box(b));
+            board.DoRightAlign();
+            board.DoDownAlign();
+            Assert.Equal(new[] { 40, 80, 240, 160 }, Box(b));
+
+            board.sPaintBoard.SelectedElement = (CsEleBase)b;
+            board.DoToBack();
+            Assert.Same(b, list[0]);
+            board.sPaintBoard.SelectedElement = (CsEleBase)b;
+            board.DoToFront();
+            Assert.Same(b, list[1]);
+
+            board.sPaintBoard.ClearSelecectFlag();
+            board.Drag(30, 25, 30, 25);
+            Assert.Same(a, board.sPaintBoard.SelectedElement);
+            board.DoLockSelected();
+            board.Drag(30, 25, 60, 40);
+            Assert.Equal(new[] { 40, 40, 240, 160 }, Box(a));
+            board.DoDeLockSelected();
+            board.Drag(30, 25, 30, 25);
+            board.Drag(30, 25, 60, 40);
+            Assert.Equal(new[] { 100, 70, 300, 190 }, Box(a));
+        }
+
+        [Fact]
+        public void UndoBufferDropsRedoStepsAndOldestPastCapacity()
+        {
+            CsUndoBuffer buffer = new CsUndoBuffer(3);
+            foreach (string s in new[] { "1", "2", "3", "4" })
+                buffer.AddToBuffer(s);
+            Assert.Equal("4", buffer.Undo());
+            Assert.Equal("3", buffer.Undo());
+            Assert.Equal("2", buffer.Undo());
+            Assert.Null(buffer.Undo());
+            Assert.False(buffer.unDoable());
+
+            Assert.Equal("2", buffer.Redo());
+            buffer.AddToBuffer("5");
+            Assert.False(buffer.unRedoable());
+            Assert.Null(buffer.Redo());
+            Assert.Equal("5", buffer.Undo());
+            Assert.Equal("2", buffer.Undo());
+        }
+
+        [Theory]
+        [InlineData(105, 100, 108, 300, 100, 100, 110, 300)]
+        [InlineData(100, 100, 300, 104, 100, 100, 300, 110)]
+        [InlineData(100, 100, 300, 300, 100, 100, 300, 300)]
+        public void RectangleKeepsTheMinimumBox(int x, int y, int x1, int y1, int ex, int ey, int ex1, int ey1)
+        {
+            CsPaintBoard paintBoard = new CsPaintBoard();
+            paintBoard.AddRectToList(x, y, x1, y1);
+            Assert.Equal(new[] { ex, ey, ex1, ey1 }, Box(paintBoard.SList[0]));
         }
     }
 }
