@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using System.Windows.Forms;
 using TelmeNex;
 using Xunit;
 
@@ -17,8 +18,12 @@ namespace TelmeNex.Tests
         public void RectangleAndLineDrawnFromTheBoard()
         {
             TestBoard board = new TestBoard();
-            board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
-            board.Draw(OnPaintOption.Line, 20, 150, 220, 150);
+            ToolStripMenuItem newElement = (ToolStripMenuItem)board.contextMenuStrip1.Items[11];
+            Assert.Equal("新建图元", newElement.Text);
+            newElement.DropDownItems[1].PerformClick();
+            board.Drag(20, 20, 120, 80);
+            newElement.DropDownItems[0].PerformClick();
+            board.Drag(20, 150, 220, 150);
 
             Assert.IsType<CsEleRect>(board.sPaintBoard.SList[0]);
             Assert.Equal(new[] { 40, 40, 240, 160 }, Box(board.sPaintBoard.SList[0]));
