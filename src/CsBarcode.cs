@@ -218,7 +218,7 @@ namespace TelmeNex
             this.BarCodeImg = mycode.PictureShow(tmpnAccuracy, tmuZoom, nH);
 
             //与批次打印的兼容
-            if (P_DPI > 100 && g.DpiX < 100)//打印分辨率大于100DPI并且显示分辨率小于100DPI从显示分辨率强制转换成打印分辨率1：1显示
+            if (P_DPI > 100 && g.DpiX < 100 && BarCodeImg != null)//打印分辨率大于100DPI并且显示分辨率小于100DPI从显示分辨率强制转换成打印分辨率1：1显示
             {//控件计算时候还是按缩放倍数来计算长宽，批次打印的时候按dpi转换后的倍数来计算长宽
                 // For example, nAccuracy 10 at P_DPI 300 gives 3.
                 tmpnAccuracy = this.nAccuracy * P_DPI / 1000;
