@@ -234,6 +234,7 @@ namespace TelmeNex
                  
                  //强制缩放到指定z倍率
                  Bitmap tmpimgScaled = new Bitmap((int)(TmpImg.Width * zoom * 254f / P_DPI), (int)(TmpImg.Height * zoom * 254f / P_DPI));
+                 tmpimgScaled.SetResolution(g.DpiX, g.DpiY);
                  Graphics g2 = Graphics.FromImage(tmpimgScaled);
                  g2.DrawImage(TmpImg, 0, 0, tmpimgScaled.Width, tmpimgScaled.Height);
 

@@ -1,5 +1,5 @@
 using System.Drawing;
-using System.Text;
+using System.Windows.Forms;
 using TelmeNex;
 using Xunit;
 using ZXing;
@@ -17,15 +17,9 @@ namespace TelmeNex.Tests
             bar.nReadable = 0;
             bar.nRows = 10;
             bar.nCols = 3;
-            // Written by hand: Mono's RichTextBox ends its Rtf with \par and reads that back as a trailing "\n"
-            // (Windows' does not), which would be encoded too.
-            StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi ");
-            foreach (char c in text)
-            {
-                if (c > 127) rtf.Append(@"\u").Append((int)c).Append('?');
-                else rtf.Append(c);
-            }
-            bar.rtf = rtf.Append('}').ToString();
+            RichTextBox box = new RichTextBox();
+            box.Text = text;
+            bar.rtf = box.Rtf;
             return bar;
         }
 
@@ -61,6 +55,29 @@ namespace TelmeNex.Tests
             Result result = reader.Decode(canvas.Clone(new Rectangle(0, 0, bar.End_X + 60, bar.End_Y + 60), canvas.PixelFormat));
             Assert.NotNull(result);
             Assert.Equal(text, result.Text);
+        }
+
+        [Fact]
+        public void BarcodeOnTheBoardKeepsItsTextAcrossRedraws()
+        {
+            TestBoard board = new TestBoard();
+            CsBarcode bar = Make(BType.FULLASCII39, "ABC-123");
+            board.sPaintBoard.SList.Add(bar);
+            board.DoReFresh(true);
+            int width = bar.BarCodeImg.Width;
+            board.DoReFresh(true);
+
+            Assert.Equal(width, bar.BarCodeImg.Width);
+            BarcodeReader reader = new BarcodeReader();
+            reader.Options.PossibleFormats = new[] { BarcodeFormat.CODE_39 };
+            reader.Options.UseCode39ExtendedMode = true;
+            Bitmap framed = new Bitmap(bar.BarCodeImg.Width + 40, bar.BarCodeImg.Height + 40);
+            using (Graphics g = Graphics.FromImage(framed))
+            {
+                g.Clear(Color.White);
+                g.DrawImage(bar.BarCodeImg, 20, 20, bar.BarCodeImg.Width, bar.BarCodeImg.Height);
+            }
+            Assert.Equal("ABC-123", reader.Decode(framed).Text);
         }
 
         // Text a kind cannot encode draws no bars, on screen and through the printer-resolution branch.
