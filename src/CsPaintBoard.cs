@@ -827,7 +827,7 @@ namespace TelmeNex
                             {
                                 ptempRichTextBox.Rtf = ((CsBarcode)e1).rtf;
                             }
-                            savestring = ptempRichTextBox.Text;
+                            savestring = ptempRichTextBox.Text.TrimEnd('\n');
                             ptext = new string[6];
                             tempstr = "";
                             foreach (string x in e1.MyDataSub.lbItems)
@@ -838,7 +838,7 @@ namespace TelmeNex
                                 {
                                     case "常规":
                                         num = 0;
-                                        ptext[0] = ptempRichTextBox.Text;
+                                        ptext[0] = ptempRichTextBox.Text.TrimEnd('\n');
                                         break;
                                     case "序列号":
                                         num = 1;
@@ -902,7 +902,7 @@ namespace TelmeNex
                             {
                                 try
                                 {
-                                    ((CsEleImg)e1).img = (Bitmap)Bitmap.FromFile(Application.StartupPath + @"\" + strData[e1.MyDataSub.SegIndex, numOfLabel + 1].ToString());
+                                    ((CsEleImg)e1).img = (Bitmap)Bitmap.FromFile(System.IO.Path.Combine(Application.StartupPath, strData[e1.MyDataSub.SegIndex, numOfLabel + 1].ToString()));
 
                                 }
                                 catch
