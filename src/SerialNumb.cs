@@ -875,11 +875,11 @@ namespace TelmeNex
                     if (End[j] >= '0' && End[j] <= '9') sj = End[j] - 48;
                     if (End[j] >= 'A' && End[j] <= 'Z') sj = End[j] - 55;
                     if (End[j] >= 'a' && End[j] <= 'z') sj = End[j] - 61;
-                    // Scanning from the most significant digit, the first smaller digit decides
+                    // Scanning from the most significant digit, the first differing digit decides
                     // the result.
                     if (si < sj) return -1;
                     if (j == Start.Length - 1 && si == sj) return 0;
-                    if (j == Start.Length - 1 && si > sj) return 1;
+                    if (si > sj) return 1;
                 }
             }
             else
