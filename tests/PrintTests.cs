@@ -1,0 +1,260 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using TelmeNex;
+using Xunit;
+
+namespace TelmeNex.Tests
+{
+    public class PrintTests
+    {
+        [Fact]
+        public void LabelWizardChangesTheLabelOnTheBoard()
+        {
+            TestBoard board = new TestBoard();
+            CsPrint p = board.MyCsPrint.csprint;
+            Dialogs.Drive<FormLabelWizard>(board.ShowMyPrintConfig, f =>
+            {
+                Dialogs.Find<NumericUpDown>(f, "PaperWidthNud").Value = 80;
+                Dialogs.Click(f, "Cancel");
+            });
+            Assert.Equal(402, p.PaperWidth);
+
+            string width = null;
+            Size preview = Size.Empty;
+            Dialogs.Drive<FormLabelWizard>(board.ShowMyPrintConfig, f =>
+            {
+                Dialogs.Find<NumericUpDown>(f, "PaperWidthNud").Value = 80;
+                Dialogs.Find<NumericUpDown>(f, "PaperHeightNud").Value = 50;
+                Dialogs.Find<NumericUpDown>(f, "PaperLeftNud").Value = 5;
+                Dialogs.Find<NumericUpDown>(f, "PaperRightNud").Value = 5;
+                Dialogs.Find<NumericUpDown>(f, "PaperTopNud").Value = 2;
+                Dialogs.Find<NumericUpDown>(f, "PaperBottomNud").Value = 2;
+                Dialogs.Find<NumericUpDown>(f, "LabelNumXNud").Value = 2;
+                Dialogs.Find<NumericUpDown>(f, "LabelDisXNud").Value = 4;
+                width = Dialogs.Find<TextBox>(f, "LabelWidthTb").Text;
+                preview = Dialogs.Find<PictureBox>(f, "pictureBox1").Image.Size;
+                Dialogs.Click(f, "OK");
+            });
+            // 80 x 50 mm is 315 x 197 hundredths of an inch; (315 - 20 - 20 - 16) / 2 = 129, 197 - 8 - 8 = 181.
+            Assert.Equal(new[] { 315, 197, 20, 20, 8, 8, 2, 16, 129, 181 },
+                new[] { p.PaperWidth, p.PaperHeight, p.PaperLeft, p.PaperRight, p.PaperTop, p.PaperBottom, p.LabelNumX, p.LabelDisX, p.LabelWidth, p.LabelHeight });
+            Assert.Equal(32.8m.ToString(), width);
+            Assert.Equal(new Size(315, 197), preview);
+
+            // The board draws the label 33 x 46 mm, i.e. 165 x 230 pixels at zoom 0.5, white on gray.
+            board.DoReFresh(true);
+            Assert.Equal(Color.White.ToArgb(), board.WinGridBmp.GetPixel(160, 100).ToArgb());
+            Assert.Equal(Color.Gray.ToArgb(), board.WinGridBmp.GetPixel(170, 100).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), board.WinGridBmp.GetPixel(80, 225).ToArgb());
+            Assert.Equal(Color.Gray.ToArgb(), board.WinGridBmp.GetPixel(80, 235).ToArgb());
+        }
+
+        /// <summary>A board with a text of two parts, 常规 and 序列号 001 to 005, two by two labels a page, three of each.</summary>
+        static TestBoard SerialBoard()
+        {
+            TestBoard board = new TestBoard();
+            CsPrint p = board.MyCsPrint.csprint;
+            p.LabelNumX = 2;
+            p.LabelNumY = 2;
+            p.NumOfEveryLabel = 3;
+            CsEleText t = new CsEleText(20, 20, 400, 140);
+            t.IsSelected = false;
+            t.MyDataSub.lbItems = new[] { "常规", "序列号", "", "", "" };
+            t.MySerialData.NumofSeg = 1;
+            t.MySerialData.DataSeg1 = new SerialDataS { DataType = 2, DataRange = 2, DataStart = "001", DataIncre = "1", DataEnd = "005" };
+            board.sPaintBoard.SList.Add(t);
+            return board;
+        }
+
+        static byte[] Png(Image img)
+        {
+            MemoryStream m = new MemoryStream();
+            img.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            return m.ToArray();
+        }
+
+        [Fact]
+        public void PrintMakesPdfOfAllLabels()
+        {
+            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(dir);
+            string[] before = Directory.GetFiles(dir);
+            TestBoard board = SerialBoard();
+            CsPrint p = board.MyCsPrint.csprint;
+            Dialogs.Drive<FormPrintWizard>(board.print, f => Dialogs.Click(f, "PrintBt"));
+            p.thrdgetlabel.Join(30000);
+            Assert.True(p.thrdprint.Join(30000));
+
+            // One label a serial number, each with its own number.
+            Assert.Equal(5, p.temp.Count);
+            Assert.NotEqual(Png(p.temp[3]), Png(p.temp[4]));
+            // 5 labels x 3 copies = 15 places, 4 a page.
+            string pages = null;
+            for (int i = 0; i < 120 && pages == null; i++)
+            {
+                Thread.Sleep(500);
+                foreach (string pdf in Directory.GetFiles(dir).Except(before))
+                {
+                    Process info = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
+                    string text = info.StandardOutput.ReadToEnd();
+                    info.WaitForExit();
+                    pages = text.Split('\n').Where(l => l.StartsWith("Pages:")).Select(l => l.Substring(6).Trim()).FirstOrDefault();
+                }
+            }
+            Assert.Equal("4", pages);
+        }
+
+        [Fact]
+        public void PreviewShowsTheSamePages()
+        {
+            TestBoard board = SerialBoard();
+            CsPrint p = board.MyCsPrint.csprint;
+            board.printView();
+            p.thrdgetlabel.Join(30000);
+            PrintPreviewDialog dlg = null;
+            int last = 1000;
+            try
+            {
+                for (int i = 0; i < 100 && last == 1000; i++)
+                {
+                    Thread.Sleep(200);
+                    dlg = dlg ?? Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault(d => d.Visible);
+                    // StartPage is held below the number of pages once they are rendered.
+                    if (dlg != null)
+                        last = (int)dlg.Invoke(new Func<int>(() => { dlg.PrintPreviewControl.StartPage = 1000; return dlg.PrintPreviewControl.StartPage; }));
+                }
+            }
+            finally
+            {
+                if (dlg != null)
+                    dlg.Invoke(new Action(dlg.Close));
+            }
+            Assert.True(p.thrdprint.Join(30000));
+            Assert.Equal(3, last);
+        }
+
+        [Theory]
+        // paper width, height; margins left, right, top, bottom; counts x, y; gaps x, y; label width, height
+        [InlineData(401, 100, 0, 0, 0, 0, 2, 3, 0, 0, 200, 33)]
+        [InlineData(402, 599, 0, 0, 20, 19, 2, 2, 10, 0, 196, 280)]
+        [InlineData(500, 300, 10, 15, 5, 5, 3, 2, 20, 10, 145, 140)]
+        public void LabelSizeFromPaperMarginsGapsAndCounts(int pw, int ph, int l, int r, int t, int b, int nx, int ny, int dx, int dy, int w, int h)
+        {
+            CsPrint p = new CsPrint();
+            p.PaperWidth = pw;
+            p.PaperHeight = ph;
+            p.PaperLeft = l;
+            p.PaperRight = r;
+            p.PaperTop = t;
+            p.PaperBottom = b;
+            p.LabelNumX = nx;
+            p.LabelNumY = ny;
+            p.LabelDisX = dx;
+            p.LabelDisY = dy;
+            Assert.Equal(new[] { w, h }, new[] { p.LabelWidth, p.LabelHeight });
+            // A count below 1 and a negative gap are refused and change nothing.
+            p.LabelNumX = 0;
+            p.LabelNumY = -1;
+            p.LabelDisX = -1;
+            p.LabelDisY = -5;
+            Assert.Equal(new[] { nx, ny, dx, dy, w, h }, new[] { p.LabelNumX, p.LabelNumY, p.LabelDisX, p.LabelDisY, p.LabelWidth, p.LabelHeight });
+        }
+
+        [Theory]
+        // counts x, y, copies; the labels in order (one colour each); on each page, the colour at each place,
+        // filled from the bottom row up and left to right, "." for an empty place
+        [InlineData(1, 2, 1, "RGB", "GR|.B")]
+        [InlineData(1, 2, 3, "R", "RR|.R")]
+        [InlineData(2, 2, 2, "RGB", "GGRR|..BB")]
+        [InlineData(2, 1, 3, "RG", "RR|RG|GG")]
+        public void PrintPageLaysLabelsOutOverPages(int nx, int ny, int copies, string labels, string pages)
+        {
+            CsPrint p = new CsPrint();
+            p.PaperLeft = 5;
+            p.PaperTop = 7;
+            p.LabelDisX = 10;
+            p.LabelDisY = 6;
+            p.LabelNumX = nx;
+            p.LabelNumY = ny;
+            p.PaperWidth = 5 + nx * 40 + (nx - 1) * 10;
+            p.PaperHeight = 7 + ny * 30 + (ny - 1) * 6;
+            p.NumOfEveryLabel = copies;
+            p.has = 0;
+            foreach (char c in labels)
+            {
+                Bitmap img = new Bitmap(4, 4);
+                Graphics.FromImage(img).Clear(c == 'R' ? Color.Red : c == 'G' ? Color.Green : Color.Blue);
+                p.labelImage.Add(img);
+            }
+            string[] expected = pages.Split('|');
+            for (int page = 0; page < expected.Length; page++)
+            {
+                Bitmap sheet = new Bitmap(p.PaperWidth, p.PaperHeight);
+                Graphics g = Graphics.FromImage(sheet);
+                g.Clear(Color.White);
+                Rectangle all = new Rectangle(0, 0, sheet.Width, sheet.Height);
+                PrintPageEventArgs e = new PrintPageEventArgs(g, all, all, new PageSettings());
+                p.docToPrint_PrintPage(null, e);
+                Assert.Equal(page < expected.Length - 1, e.HasMorePages);
+                string seen = "";
+                for (int row = 0; row < ny; row++)
+                    for (int col = 0; col < nx; col++)
+                    {
+                        Color c = sheet.GetPixel(5 + col * 50 + 20, 7 + row * 36 + 15);
+                        seen += c.R > 200 && c.G < 50 ? "R" : c.G > 100 && c.R < 50 ? "G" : c.B > 200 && c.R < 50 ? "B" : ".";
+                    }
+                Assert.Equal(expected[page], seen);
+            }
+        }
+
+        static SerialData Serial(string segments)
+        {
+            SerialData d = new SerialData();
+            SerialDataS[] s = segments.Split('|').Select(x => x.Split(' ')).Select(a => new SerialDataS
+            {
+                DataType = int.Parse(a[0]), DataRange = int.Parse(a[1]), DataStart = a[2], DataIncre = a[3], DataEnd = a[4]
+            }).ToArray();
+            d.NumofSeg = s.Length;
+            d.DataSeg1 = s[0];
+            if (s.Length > 1) d.DataSeg2 = s[1];
+            if (s.Length > 2) d.DataSeg3 = s[2];
+            return d;
+        }
+
+        [Theory]
+        // each segment "type range start step end": type 1 fixed, 2 ascending, 3 descending; range 0 binary, 1 hex, 2 decimal, 3 base 36, 4 base 62
+        [InlineData("2 2 001 1 005", "001 002 003 004 005")]
+        [InlineData("2 2 08 2 12", "08 10 12")]
+        [InlineData("3 2 10 3 01", "10 07 04 01")]
+        [InlineData("1 2 007 1 009", "007")]
+        [InlineData("2 0 1 1 100", "1 10 11 100")]
+        [InlineData("3 0 11 1 01", "11 10 01")]
+        [InlineData("2 1 0E 1 12", "0E 0F 10 11 12")]
+        [InlineData("2 1 0E 5 0F", "0E")]
+        [InlineData("3 1 1C 4 10", "1C 18 14 10")]
+        [InlineData("3 1 1C 4 0F", "1C 18 14 10")]
+        [InlineData("2 3 0x 1 11", "0x 0y 0z 10 11")]
+        [InlineData("3 3 1b 1 19", "1b 1a 19")]
+        [InlineData("3 3 21 1 1y", "21 20 1z 1y")]
+        [InlineData("2 4 0y 1 11", "0y 0z 10 11")]
+        [InlineData("3 4 21 1 1y", "21 20 1z 1y")]
+        [InlineData("2 2 01 1 03|2 2 7 1 9", "017 028 039")]
+        [InlineData("1 4 AB 1 AB|2 2 1 1 3", "AB1 AB2 AB3")]
+        [InlineData("2 2 1 1 3|1 4 X 1 X", "1X 2X 3X")]
+        [InlineData("2 2 1 1 2|2 2 3 1 4|2 2 5 1 6", "135 246")]
+        [InlineData("1 4 A 1 A|1 4 B 1 B|2 2 1 1 3", "AB1 AB2 AB3")]
+        [InlineData("2 2 1 1 3|2 2 4 1 6|1 4 X 1 X", "14X 25X 36X")]
+        [InlineData("2 2 1 1 2|2 2 1 1 3|1 4 X 1 X", null)]
+        public void SerialNumbers(string segments, string expected)
+        {
+            var numbers = new SerialNumb().SerialNum(Serial(segments));
+            Assert.Equal(expected, numbers == null ? null : string.Join(" ", numbers));
+        }
+    }
+}
