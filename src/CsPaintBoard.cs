@@ -827,7 +827,7 @@ namespace TelmeNex
                             {
                                 ptempRichTextBox.Rtf = ((CsBarcode)e1).rtf;
                             }
-                            savestring = ptempRichTextBox.Text.TrimEnd('\n');
+                            savestring = ptempRichTextBox.Text;
                             ptext = new string[6];
                             tempstr = "";
                             foreach (string x in e1.MyDataSub.lbItems)
@@ -838,7 +838,7 @@ namespace TelmeNex
                                 {
                                     case "常规":
                                         num = 0;
-                                        ptext[0] = ptempRichTextBox.Text.TrimEnd('\n');
+                                        ptext[0] = ptempRichTextBox.Text;
                                         break;
                                     case "序列号":
                                         num = 1;
