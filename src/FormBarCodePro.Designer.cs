@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace TelmeNex
 {
     partial class FormBarCodePro
@@ -25,7 +27,7 @@ namespace TelmeNex
             this.label1 = new System.Windows.Forms.Label();
             this.cbBType = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+            this.richTextBox1 = new RichTextBox();
             this.dataSourcePage1 = new TelmeNex.UCtrl.DataSourcePage();
             this.label3 = new System.Windows.Forms.Label();
             this.cbReadable = new System.Windows.Forms.ComboBox();
@@ -532,7 +534,7 @@ namespace TelmeNex
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cbBType;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.RichTextBox richTextBox1;
+        private RichTextBox richTextBox1;
         private TelmeNex.UCtrl.DataSourcePage dataSourcePage1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox cbReadable;

@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace TelmeNex
 {
     partial class FormTextPro
@@ -22,7 +24,7 @@ namespace TelmeNex
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.label1 = new System.Windows.Forms.Label();
-            this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+            this.richTextBox1 = new RichTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.cbColor = new TelmeNex.MyColorComboBox();
             this.btnFont = new System.Windows.Forms.Button();
@@ -331,7 +333,7 @@ namespace TelmeNex
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.RichTextBox richTextBox1;
+        private RichTextBox richTextBox1;
         private System.Windows.Forms.Label label2;
         private TelmeNex.MyColorComboBox cbColor;
         private System.Windows.Forms.Button btnFont;

@@ -12,8 +12,8 @@ namespace TelmeNex.Tests
             TestBoard board = new TestBoard();
             Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
             {
-                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "A";
-                Dialogs.Find<CheckBox>(f, "chkInverse").Checked = true;
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "样本";
+                Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem = "Red";
                 Dialogs.Click(f, "OK");
             });
             CsEleText t = Assert.IsType<CsEleText>(Assert.Single(board.sPaintBoard.SList));
@@ -22,21 +22,29 @@ namespace TelmeNex.Tests
             Dialogs.Drive<FormTextPro>(board.DoubleClickBoard, f =>
             {
                 Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "B";
-                Dialogs.Find<CheckBox>(f, "chkInverse").Checked = false;
+                Dialogs.Find<CheckBox>(f, "chkInverse").Checked = true;
                 Dialogs.Click(f, "Cancel");
             });
             Assert.True(t.IsCanceled);
             Assert.Equal(rtf, t.rtf);
-            Assert.True(t.IsInverse);
+            Assert.False(t.IsInverse);
 
             Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 150, 120, 210), f => Dialogs.Click(f, "Cancel"));
             Assert.Single(board.sPaintBoard.SList);
 
-            // White "A" on black, in a box as narrow as the "A".
+            // Redrawn twice, the text keeps its Chinese and is drawn in red.
             board.sPaintBoard.ClearSelecectFlag();
             board.DoReFresh(true);
-            Assert.True(board.WinGridBmp.GetPixel(22, 22).R < 64);
-            Assert.True(board.WinGridBmp.GetPixel(150, 22).R > 200);
+            board.DoReFresh(true);
+            Assert.Equal("样本", new RichTextBox { Rtf = t.rtf }.Text);
+            bool red = false;
+            for (int x = 20; x < 20 + t.Width / 2; x++)
+                for (int y = 20; y < 20 + t.Height / 2; y++)
+                {
+                    System.Drawing.Color c = board.WinGridBmp.GetPixel(x, y);
+                    red |= c.R > 150 && c.G < 100;
+                }
+            Assert.True(red);
         }
 
         [Fact]
@@ -51,8 +59,7 @@ namespace TelmeNex.Tests
             });
             CsBarcode b = Assert.IsType<CsBarcode>(Assert.Single(board.sPaintBoard.SList));
             Assert.Equal(BType.QRCODE, b.nBType);
-            // Mono's RichTextBox reads the closing paragraph mark back as a newline.
-            Assert.Equal("12345", new RichTextBox { Rtf = b.rtf }.Text.TrimEnd('\n'));
+            Assert.Equal("12345", new RichTextBox { Rtf = b.rtf }.Text);
 
             Dialogs.Drive<FormBarCodePro>(board.DoubleClickBoard, f =>
             {
@@ -67,9 +74,7 @@ namespace TelmeNex.Tests
         }
 
         /// <summary>
-        /// The box width follows the composed text. A word spacing draws it character by
-        /// character, so the newline that Mono's RichTextBox reads back at the end of the typed
-        /// text does not push the later parts onto a clipped second line.
+        /// The box width follows the composed text.
         /// </summary>
         [Fact]
         public void DataSourcePageComposesTypedTextThenSerialNumber()
@@ -78,7 +83,6 @@ namespace TelmeNex.Tests
             Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
             {
                 Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "AB";
-                Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = 1;
                 Dialogs.Find<ComboBox>(f, "cbItem2").SelectedItem = "序列号";
                 Dialogs.Find<NumericUpDown>(f, "nudNumofSeg").Value = 1;
                 Dialogs.Find<ComboBox>(f, "cbType1").SelectedItem = "递增";
@@ -91,7 +95,6 @@ namespace TelmeNex.Tests
             Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 100, 120, 160), f =>
             {
                 Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "AB";
-                Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = 1;
                 Dialogs.Click(f, "OK");
             });
             CsEleBase composed = (CsEleBase)board.sPaintBoard.SList[0];
