@@ -178,12 +178,9 @@ namespace TelmeNex
             DataTable dt = null;
             try
             {
-                cn = new OleDbConnection();
-                cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" });
+                cn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strFilePath);
                 cn.Open();
-                // A null restriction array returns every table type the provider lists, not only
-                // user tables.
-                dt = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                dt = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" });
                 int count;
                 count = dt.Rows.Count;
                 String[] tableNames = new string[count];
@@ -225,10 +222,9 @@ namespace TelmeNex
             DataTable dt = null;
             try
             {
-                cn = new OleDbConnection();
-                cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" });
+                cn = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + strFilePath);
                 cn.Open();
-                dt = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
+                dt = cn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" });
                 int count;
                 count = dt.Rows.Count;
                 String[] tableNames = new string[count];
@@ -306,21 +302,24 @@ namespace TelmeNex
         }
  
         /// <summary>
-        /// The sheet list is read again and indexed by the selected position, so this relies on the
-        /// combo having been filled from the same workbook in the same order.
+        /// The selected table is read from the file last opened, with the provider for its kind.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
                 string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source =" + apppath + ";Extended Properties=Excel 8.0";
+                if (extension != ".xls")
+                    strConn = (extension == ".accdb" ? "Provider=Microsoft.ACE.OLEDB.12.0" : "Provider=Microsoft.Jet.OLEDB.4.0") + ";Data Source=" + strFilePath;
                 OleDbConnection objConn = new OleDbConnection(strConn);
-                sheetname = GetExcelSheetNames()[comboBox1.SelectedIndex];
+                sheetname = comboBox1.SelectedItem.ToString();
                 // Brackets let names that end in "$" or contain spaces be used in the query. Fill
                 // opens and closes the connection itself.
                 OleDbDataAdapter oda = new OleDbDataAdapter("select * from [" + sheetname + "]", objConn);
                 DataTable dt = new DataTable();
                 oda.Fill(dt);
+                // A trailing empty row, as the .txt path adds: the board keeps all rows but the last.
+                dt.Rows.Add(dt.NewRow());
                 dataGridView1.DataSource = dt.DefaultView;
                 dataGridView1.Refresh();
             }
