@@ -14,13 +14,11 @@ namespace TelmeNex.Tests
         static readonly string Data = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data"));
 
         /// <summary>
-        /// board.DataConnect with the form's open-file button pressed, the file dialog answered with
-        /// file (under Mono it is a CommonDialog form whose editable combo box takes the name) and
-        /// any message box acknowledged and its text kept; then the form's button is pressed.
+        /// Answers, while it runs, the file dialog with file (under Mono a CommonDialog form whose
+        /// editable combo box takes the name) and any message box with OK, keeping its text.
         /// </summary>
-        static List<string> Connect(CsMainDrawBoard board, string file, string button)
+        static Timer Answer(string file, List<string> messages)
         {
-            List<string> messages = new List<string>();
             Timer answer = new Timer();
             answer.Interval = 100;
             answer.Tick += delegate
@@ -41,14 +39,20 @@ namespace TelmeNex.Tests
                     return;
                 }
             };
+            answer.Start();
+            return answer;
+        }
+
+        /// <summary>board.DataConnect: the form opens file, then its button is pressed.</summary>
+        static List<string> Connect(CsMainDrawBoard board, string file, string button)
+        {
+            List<string> messages = new List<string>();
             Dialogs.Drive<FormDataSource>(board.DataConnect, frm =>
             {
-                answer.Start();
-                Dialogs.Click(frm, "打开文件");
-                answer.Stop();
+                using (Answer(file, messages))
+                    Dialogs.Click(frm, "打开文件");
                 Dialogs.Click(frm, button);
             });
-            answer.Dispose();
             return messages;
         }
 
@@ -68,6 +72,49 @@ namespace TelmeNex.Tests
             Assert.Empty(Connect(board, "table.xls", "OK"));
             Assert.Equal(new[,] { { "名称", "苹果", "香蕉", "橙子" }, { "数量", "12", "7", "30" } }, board.sPaintBoard.strData);
             Assert.Equal(new[] { "名称", "数量" }, board.sPaintBoard.SegName);
+
+            CsEleText text = new CsEleText(40, 40, 400, 160);
+            text.MyDataSub.lbItems = new[] { "数据库", "", "", "", "" };
+            text.MyDataSub.SegIndex = 1;
+            board.sPaintBoard.SList.Add(text);
+            board.print(true);
+            board.MyCsPrint.csprint.thrdgetlabel.Join();
+            board.MyCsPrint.csprint.thrdprint.Join();
+            List<string> labels = board.MyCsPrint.csprint.temp.ConvertAll(Png);
+            Assert.Equal(3, labels.Count);
+            Assert.Equal(3, new HashSet<string>(labels).Count);
+        }
+
+        [Fact]
+        public void EmptyTextFileShowsTheMessageAndKeepsTheTable()
+        {
+            TestBoard board = new TestBoard();
+            Connect(board, "names.txt", "OK");
+            string[,] before = board.sPaintBoard.strData;
+            Assert.Equal(new[] { "文本文档为空" }, Connect(board, "empty.txt", "Cancel"));
+            Assert.Same(before, board.sPaintBoard.strData);
+        }
+
+        [Theory]
+        [InlineData(true, "Microsoft.Jet.OLEDB.4.0")]
+        [InlineData(false, "Microsoft.ACE.OLEDB.12.0")]
+        public void AccessTablesAskTheProviderOfTheirKind(bool mdb, string provider)
+        {
+            List<string> messages = new List<string>();
+            FormDataSource form = new FormDataSource();
+            string[] names;
+            using (Answer(null, messages))
+                names = mdb ? form.GetShemaTableName1(Path.Combine(Data, "none.mdb")) : form.GetShemaTableName(Path.Combine(Data, "none.accdb"));
+            Assert.Null(names);
+            Assert.StartsWith("指定的限制集无效:\n", Assert.Single(messages));
+            Assert.Contains(provider, messages[0]);
+        }
+
+        static string Png(Image image)
+        {
+            MemoryStream m = new MemoryStream();
+            image.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            return Convert.ToBase64String(m.ToArray());
         }
     }
 }
