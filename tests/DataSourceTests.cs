@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using TelmeNex;
+using Xunit;
+
+namespace TelmeNex.Tests
+{
+    public class DataSourceTests
+    {
+        static readonly string Data = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data"));
+
+        /// <summary>
+        /// Answers, while it runs, the file dialog with file (under Mono a CommonDialog form whose
+        /// editable combo box takes the name) and any message box with OK, keeping its text.
+        /// </summary>
+        static Timer Answer(string file, List<string> messages)
+        {
+            Timer answer = new Timer();
+            answer.Interval = 100;
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Visible) continue;
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        foreach (Control c in f.Controls)
+                            if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                                c.Text = Path.Combine(Data, file);
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    else continue;
+                    ((Button)f.AcceptButton).PerformClick();
+                    return;
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        /// <summary>board.DataConnect: the form opens file, then its button is pressed.</summary>
+        static List<string> Connect(CsMainDrawBoard board, string file, string button)
+        {
+            List<string> messages = new List<string>();
+            Dialogs.Drive<FormDataSource>(board.DataConnect, frm =>
+            {
+                using (Answer(file, messages))
+                    Dialogs.Click(frm, "打开文件");
+                Dialogs.Click(frm, button);
+            });
+            return messages;
+        }
+
+        [Fact]
+        public void TextFileLoadsOneNameARow()
+        {
+            TestBoard board = new TestBoard();
+            Assert.Empty(Connect(board, "names.txt", "OK"));
+            Assert.Equal(new[,] { { "", "Alice", "Bob", "Carol" } }, board.sPaintBoard.strData);
+            Assert.Equal(new[] { "" }, board.sPaintBoard.SegName);
+        }
+
+        [Fact]
+        public void ExcelSheetLoadsAndPrintsOneLabelARow()
+        {
+            TestBoard board = new TestBoard();
+            Assert.Empty(Connect(board, "table.xls", "OK"));
+            Assert.Equal(new[,] { { "名称", "苹果", "香蕉", "橙子" }, { "数量", "12", "7", "30" } }, board.sPaintBoard.strData);
+            Assert.Equal(new[] { "名称", "数量" }, board.sPaintBoard.SegName);
+
+            CsEleText text = new CsEleText(40, 40, 400, 160);
+            text.MyDataSub.lbItems = new[] { "数据库", "", "", "", "" };
+            text.MyDataSub.SegIndex = 1;
+            board.sPaintBoard.SList.Add(text);
+            board.print(true);
+            board.MyCsPrint.csprint.thrdgetlabel.Join();
+            board.MyCsPrint.csprint.thrdprint.Join();
+            List<string> labels = board.MyCsPrint.csprint.temp.ConvertAll(Png);
+            Assert.Equal(3, labels.Count);
+            Assert.Equal(3, new HashSet<string>(labels).Count);
+        }
+
+        [Fact]
+        public void EmptyTextFileShowsTheMessageAndKeepsTheTable()
+        {
+            TestBoard board = new TestBoard();
+            Connect(board, "names.txt", "OK");
+            string[,] before = board.sPaintBoard.strData;
+            Assert.Equal(new[] { "文本文档为空" }, Connect(board, "empty.txt", "Cancel"));
+            Assert.Same(before, board.sPaintBoard.strData);
+        }
+
+        [Theory]
+        [InlineData(true, "Microsoft.Jet.OLEDB.4.0")]
+        [InlineData(false, "Microsoft.ACE.OLEDB.12.0")]
+        public void AccessTablesAskTheProviderOfTheirKind(bool mdb, string provider)
+        {
+            List<string> messages = new List<string>();
+            FormDataSource form = new FormDataSource();
+            string[] names;
+            using (Answer(null, messages))
+                names = mdb ? form.GetShemaTableName1(Path.Combine(Data, "none.mdb")) : form.GetShemaTableName(Path.Combine(Data, "none.accdb"));
+            Assert.Null(names);
+            Assert.StartsWith("指定的限制集无效:\n", Assert.Single(messages));
+            Assert.Contains(provider, messages[0]);
+        }
+
+        static string Png(Image image)
+        {
+            MemoryStream m = new MemoryStream();
+            image.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            return Convert.ToBase64String(m.ToArray());
+        }
+    }
+}
