@@ -172,6 +172,7 @@ namespace TelmeNex
             this.cbBType.Name = "cbBType";
             this.cbBType.Size = new System.Drawing.Size(160, 22);
             this.cbBType.TabIndex = 6;
+            this.cbBType.SelectedIndexChanged += new System.EventHandler(this.cbBType_SelectedIndexChanged);
             // 
             // label2
             // 
@@ -388,7 +389,7 @@ namespace TelmeNex
             // nudEccLevel
             // 
             this.nudEccLevel.Maximum = new decimal(new int[] {
-            100,
+            8,
             0,
             0,
             0});

@@ -35,6 +35,14 @@ namespace TelmeNex
         }
 
         /// <summary>
+        /// 纠错等级：QR码为0-3（L、M、Q、H），PDF417为0-8
+        /// </summary>
+        private void cbBType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            nudEccLevel.Maximum = cbBType.SelectedIndex == (int)BType.QRCODE ? 3 : 8;
+        }
+
+        /// <summary>
         /// The height is written before the angle: the next read of nHeight in DrawElement then
         /// sees the turn and swaps the box.
         /// </summary>

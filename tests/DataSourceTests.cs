@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using TelmeNex;
 using Xunit;
@@ -13,43 +12,13 @@ namespace TelmeNex.Tests
     {
         static readonly string Data = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data"));
 
-        /// <summary>
-        /// Answers, while it runs, the file dialog with file (under Mono a CommonDialog form whose
-        /// editable combo box takes the name) and any message box with OK, keeping its text.
-        /// </summary>
-        static Timer Answer(string file, List<string> messages)
-        {
-            Timer answer = new Timer();
-            answer.Interval = 100;
-            answer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (!f.Visible) continue;
-                    if (f.GetType().Name == "DialogForm")
-                    {
-                        foreach (Control c in f.Controls)
-                            if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-                                c.Text = Path.Combine(Data, file);
-                    }
-                    else if (f.GetType().Name == "MessageBoxForm")
-                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    else continue;
-                    ((Button)f.AcceptButton).PerformClick();
-                    return;
-                }
-            };
-            answer.Start();
-            return answer;
-        }
-
         /// <summary>board.DataConnect: the form opens file, then its button is pressed.</summary>
         static List<string> Connect(CsMainDrawBoard board, string file, string button)
         {
             List<string> messages = new List<string>();
             Dialogs.Drive<FormDataSource>(board.DataConnect, frm =>
             {
-                using (Answer(file, messages))
+                using (Dialogs.Answer(Path.Combine(Data, file), messages))
                     Dialogs.Click(frm, "打开文件");
                 Dialogs.Click(frm, button);
             });
@@ -103,7 +72,7 @@ namespace TelmeNex.Tests
             List<string> messages = new List<string>();
             FormDataSource form = new FormDataSource();
             string[] names;
-            using (Answer(null, messages))
+            using (Dialogs.Answer(null, messages))
                 names = mdb ? form.GetShemaTableName1(Path.Combine(Data, "none.mdb")) : form.GetShemaTableName(Path.Combine(Data, "none.accdb"));
             Assert.Null(names);
             Assert.StartsWith("指定的限制集无效:\n", Assert.Single(messages));

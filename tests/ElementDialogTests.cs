@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -9,13 +10,13 @@ namespace TelmeNex.Tests
 {
     public class ElementDialogTests
     {
-        static string MakePng(string name, int w, int h, Color c)
+        static string MakeJpg(string name, int w, int h, Color c)
         {
             string path = Path.Combine(Path.GetTempPath(), name);
             using (Bitmap b = new Bitmap(w, h))
             {
                 using (Graphics g = Graphics.FromImage(b)) g.Clear(c);
-                b.Save(path, ImageFormat.Png);
+                b.Save(path, ImageFormat.Jpeg);
             }
             return path;
         }
@@ -23,26 +24,8 @@ namespace TelmeNex.Tests
         /// <summary>Clicks 打开图片 and picks path in the file dialog that Load_IMG shows.</summary>
         static void OpenPicture(FormPicturePro f, string path)
         {
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                foreach (Form d in Application.OpenForms)
-                {
-                    if (d.Visible && d != f && d.AcceptButton != null)
-                    {
-                        t.Stop();
-                        foreach (Control c in d.Controls)
-                            if (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
-                                c.Text = path;
-                        ((Button)d.AcceptButton).PerformClick();
-                        return;
-                    }
-                }
-            };
-            t.Start();
-            Dialogs.Click(f, "打开图片");
-            t.Dispose();
+            using (Dialogs.Answer(path, new List<string>()))
+                Dialogs.Click(f, "打开图片");
         }
 
         static Color Pixel(TestBoard board, int x, int y)
@@ -106,8 +89,8 @@ namespace TelmeNex.Tests
         [Fact]
         public void PictureDrawnOpensItsDialogAndCancelPutsThePictureBack()
         {
-            string red = MakePng("eledlg_red.png", 40, 80, Color.Red);
-            string blue = MakePng("eledlg_blue.png", 80, 40, Color.Blue);
+            string red = MakeJpg("eledlg_red.jpg", 40, 80, Color.Red);
+            string blue = MakeJpg("eledlg_blue.jpg", 80, 40, Color.Blue);
             TestBoard board = new TestBoard();
             board.sPaintBoard.SegName = new[] { "编号", "图片" };
 
@@ -139,7 +122,7 @@ namespace TelmeNex.Tests
         [InlineData(false, "OK")]
         public void NewPictureCancelledOrWithoutPictureIsNotAdded(bool load, string button)
         {
-            string red = MakePng("eledlg_red.png", 40, 80, Color.Red);
+            string red = MakeJpg("eledlg_red.jpg", 40, 80, Color.Red);
             TestBoard board = new TestBoard();
             Dialogs.Drive<FormPicturePro>(() => board.Draw(OnPaintOption.ImgBox, 20, 20, 120, 120), f =>
             {

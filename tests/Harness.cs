@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using TelmeNex;
 
@@ -47,6 +49,15 @@ namespace TelmeNex.Tests
 
     public static class Dialogs
     {
+        static Dialogs()
+        {
+            // Mono's file dialog reopens in the folder it used last, kept in ~/.mono/mwf_config;
+            // when that folder is gone it opens no file at all, so the tests start it afresh.
+            string memory = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".mono/mwf_config");
+            if (System.IO.File.Exists(memory))
+                System.IO.File.Delete(memory);
+        }
+
         /// <summary>
         /// Runs show (which opens a modal dialog) and, once a visible form of type T is open,
         /// hands it to onShown, which sets its controls and closes it.
@@ -70,6 +81,36 @@ namespace TelmeNex.Tests
             timer.Start();
             try { show(); }
             finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// While it runs, answers Mono's file dialog (a CommonDialog form whose editable combo box
+        /// takes the name) with path, and any message box with OK, keeping its text in messages.
+        /// </summary>
+        public static Timer Answer(string path, List<string> messages)
+        {
+            Timer answer = new Timer();
+            answer.Interval = 100;
+            answer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Visible) continue;
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        foreach (Control c in f.Controls)
+                            if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                                c.Text = path;
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm")
+                        messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    else continue;
+                    ((Button)f.AcceptButton).PerformClick();
+                    return;
+                }
+            };
+            answer.Start();
+            return answer;
         }
 
         public static C Find<C>(Form f, string name) where C : Control

@@ -53,13 +53,18 @@ namespace TelmeNex.Tests
             TestBoard board = new TestBoard();
             Dialogs.Drive<FormBarCodePro>(() => board.Draw(OnPaintOption.BarCodeBox, 20, 20, 120, 80), f =>
             {
+                // PDF417 has levels to 8, QR only to 3 (H).
+                Dialogs.Find<NumericUpDown>(f, "nudEccLevel").Value = 8;
                 Dialogs.Find<ComboBox>(f, "cbBType").SelectedIndex = (int)BType.QRCODE;
                 Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "12345";
                 Dialogs.Click(f, "OK");
             });
             CsBarcode b = Assert.IsType<CsBarcode>(Assert.Single(board.sPaintBoard.SList));
             Assert.Equal(BType.QRCODE, b.nBType);
+            Assert.Equal(3, b.nEccLevel);
             Assert.Equal("12345", new RichTextBox { Rtf = b.rtf }.Text);
+            board.DoReFresh(true);
+            Assert.Equal(b.BarCodeImg.Width, b.BarCodeImg.Height);
 
             Dialogs.Drive<FormBarCodePro>(board.DoubleClickBoard, f =>
             {
