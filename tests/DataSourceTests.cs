@@ -49,7 +49,7 @@ namespace TelmeNex.Tests
             board.print(true);
             board.MyCsPrint.csprint.thrdgetlabel.Join();
             board.MyCsPrint.csprint.thrdprint.Join();
-            List<string> labels = board.MyCsPrint.csprint.temp.ConvertAll(Png);
+            List<string> labels = board.MyCsPrint.csprint.temp.ConvertAll(TestBoard.Png);
             Assert.Equal(3, labels.Count);
             Assert.Equal(3, new HashSet<string>(labels).Count);
         }
@@ -77,13 +77,6 @@ namespace TelmeNex.Tests
             Assert.Null(names);
             Assert.StartsWith("指定的限制集无效:\n", Assert.Single(messages));
             Assert.Contains(provider, messages[0]);
-        }
-
-        static string Png(Image image)
-        {
-            MemoryStream m = new MemoryStream();
-            image.Save(m, System.Drawing.Imaging.ImageFormat.Png);
-            return Convert.ToBase64String(m.ToArray());
         }
     }
 }

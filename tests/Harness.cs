@@ -45,6 +45,14 @@ namespace TelmeNex.Tests
         {
             OnDoubleClick(EventArgs.Empty);
         }
+
+        /// <summary>A label image as PNG text, to tell printed labels apart.</summary>
+        public static string Png(System.Drawing.Image image)
+        {
+            System.IO.MemoryStream m = new System.IO.MemoryStream();
+            image.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            return Convert.ToBase64String(m.ToArray());
+        }
     }
 
     public static class Dialogs

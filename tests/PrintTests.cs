@@ -72,13 +72,6 @@ namespace TelmeNex.Tests
             return board;
         }
 
-        static byte[] Png(Image img)
-        {
-            MemoryStream m = new MemoryStream();
-            img.Save(m, System.Drawing.Imaging.ImageFormat.Png);
-            return m.ToArray();
-        }
-
         [Fact]
         public void PrintMakesPdfOfAllLabels()
         {
@@ -93,7 +86,7 @@ namespace TelmeNex.Tests
 
             // One label a serial number, each with its own number.
             Assert.Equal(5, p.temp.Count);
-            Assert.NotEqual(Png(p.temp[3]), Png(p.temp[4]));
+            Assert.NotEqual(TestBoard.Png(p.temp[3]), TestBoard.Png(p.temp[4]));
             // 5 labels x 3 copies = 15 places, 4 a page.
             string pages = null;
             for (int i = 0; i < 120 && pages == null; i++)
