@@ -492,6 +492,7 @@ namespace TelmeNex
                         MyGraphics.DrawLine(MyRedstripPen1, 0, i * MyCsPrint.csprint.nY, this.Width, i * MyCsPrint.csprint.nY);
                 }
 
+                lock (sPaintBoard)//不与打印线程的标签生成同时执行
                 sPaintBoard.DrawUnselected(MyGraphics,
                     deltaX, deltaY,
                     MyCsPrint.csprint.PixelPerCmm,

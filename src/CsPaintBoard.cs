@@ -200,7 +200,8 @@ namespace TelmeNex
                 Graphics g = Graphics.FromImage(PrtLabelBmp);
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                DrawUnselected(g, MyCsPrint.csprint.ConvertToDev(deltaX), MyCsPrint.csprint.ConvertToDev(deltaY), (MyCsPrint.csprint.Dpi_X / 2.54f / 100.0f), MyCsPrint.csprint.Dpi_X);
+                lock (this)//画板重绘与标签生成不同时执行DrawUnselected
+                    DrawUnselected(g, MyCsPrint.csprint.ConvertToDev(deltaX), MyCsPrint.csprint.ConvertToDev(deltaY), (MyCsPrint.csprint.Dpi_X / 2.54f / 100.0f), MyCsPrint.csprint.Dpi_X);
                 if (ControlSeg != -1)
                 {
 
@@ -262,17 +263,18 @@ namespace TelmeNex
                     has -= now;
                     MyCsPrint.csprint.has = has;//发送剩余图纸数量
                     //告诉打印线程该打印了
-                    if (thrdprint.ThreadState == ThreadState.Suspended)
-                    { }
-                    else if (thrdprint.ThreadState == ThreadState.Unstarted)
+                    if (thrdprint.ThreadState == ThreadState.Unstarted)
                     {
                         thrdprint.Start();
                     }
                     else
                     {
-                        return;
+                        MyCsPrint.csprint.NextRoundReady();
                     }
-
+                    if (has <= 0)
+                        return;
+                    //打印线程用完这一轮后再生成下一轮
+                    MyCsPrint.csprint.WaitRoundUsed();
                 }
             }
             public void PrintThreadFun()

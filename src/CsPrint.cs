@@ -65,6 +65,10 @@ namespace TelmeNex
         /// Number of copies of the current image already drawn; kept between PrintPage calls.
         /// </summary>
         private int j = 0;
+        /// <summary>
+        /// 本轮图片已用完：打印线程置为true后等待，GetLabel生成下一轮后置为false
+        /// </summary>
+        private bool roundUsed = false;
         private IContainer components = null;
         // 实现已绘图形部分接口##########################################
         # region
@@ -359,6 +363,31 @@ namespace TelmeNex
             // page settings, such as Landscape, do not carry over.
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
             printPreviewDialog1.Document = docToPrint;
+            PrepareLabels();
+            // ShowDialog renders the pages, which empties labelImage; PrintPage refills it from
+            // tt.
+            printPreviewDialog1.ShowDialog();
+        }
+        /// <summary>
+        /// 打印方法
+        /// </summary>
+        public void DoPrint()
+        {
+            docToPrint.OriginAtMargins = false;
+            PageSettings pageSettings = new PageSettings();
+            pageSettings.PaperSize = new PaperSize("Custom", PaperWidth, PaperHeight);
+            docToPrint.DefaultPageSettings = pageSettings;
+            docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
+            PrepareLabels();
+            // Print calls PrintPage for each page until HasMorePages is false.
+            docToPrint.Print();
+        }
+        /// <summary>
+        /// Prepares the images that GetLabel put in temp for printing, for DoPrint, DoPrintPreview
+        /// and each further round of a batch.
+        /// </summary>
+        private void PrepareLabels()
+        {
             labelImage.Clear();
             if (labelImage.Count == 0)
                 foreach (Image r in temp)
@@ -386,44 +415,40 @@ namespace TelmeNex
                 labelImage.Add(p);
                 tt.Add(p);
             }
-            // ShowDialog renders the pages, which empties labelImage; PrintPage refills it from
-            // tt.
-            printPreviewDialog1.ShowDialog();
         }
         /// <summary>
-        /// 打印方法
+        /// 打印线程：图片用完而has大于0时，告诉GetLabel本轮已用完，等它生成下一轮后准备下一轮
         /// </summary>
-        public void DoPrint()
+        private void WaitNextRound()
         {
-            docToPrint.OriginAtMargins = false;
-            PageSettings pageSettings = new PageSettings();
-            pageSettings.PaperSize = new PaperSize("Custom", PaperWidth, PaperHeight);
-            docToPrint.DefaultPageSettings = pageSettings;
-            docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
-            // Same preparation as in DoPrintPreview.
-            labelImage.Clear();
-            if (labelImage.Count == 0)
-                foreach (Image r in temp)
-                {
-                    Image p = r;
-                    labelImage.Add(p);
-                }
-            t.Clear();
-            tt.Clear();
-            foreach (Image img in labelImage)
+            lock (this)
             {
-                Image p = img;
-                t.Add(p);
+                roundUsed = true;
+                System.Threading.Monitor.PulseAll(this);
+                while (roundUsed)
+                    System.Threading.Monitor.Wait(this);
             }
-            labelImage.Clear();
-            foreach (Image img in GetPrintList(t))
+            PrepareLabels();
+        }
+        /// <summary>
+        /// GetLabel：等打印线程用完本轮图片
+        /// </summary>
+        public void WaitRoundUsed()
+        {
+            lock (this)
+                while (!roundUsed)
+                    System.Threading.Monitor.Wait(this);
+        }
+        /// <summary>
+        /// GetLabel：下一轮图片已生成，让打印线程继续
+        /// </summary>
+        public void NextRoundReady()
+        {
+            lock (this)
             {
-                Image p = img;
-                labelImage.Add(p);
-                tt.Add(p);
+                roundUsed = false;
+                System.Threading.Monitor.PulseAll(this);
             }
-            // Print calls PrintPage for each page until HasMorePages is false.
-            docToPrint.Print();
         }
         /// <summary>
         /// 打印页事件处理方法
@@ -505,8 +530,9 @@ namespace TelmeNex
                                         {
                                             // When has is zero or less, no more images are
                                             // expected and the job ends. When has is above zero,
-                                            // the page is only ended if it is full; otherwise
-                                            // drawing goes back through regain.
+                                            // the next round is awaited, then the page is only
+                                            // ended if it is full; otherwise drawing goes back
+                                            // through regain.
                                             if (has <= 0)
                                             {
                                                 e.HasMorePages = false;
@@ -521,6 +547,7 @@ namespace TelmeNex
                                             }
                                             else
                                             {
+                                                WaitNextRound();
                                                 if (jjj == 0)
                                                 {
                                                     e.HasMorePages = true;
@@ -592,9 +619,11 @@ namespace TelmeNex
                                                     }
                                                     else
                                                     {
-                                                        // The images ran out while has is above zero. The
-                                                        // page ends only if this row has just filled;
-                                                        // otherwise drawing goes back through regain.
+                                                        // The images ran out while has is above zero. Once
+                                                        // the next round is ready, the page ends only if
+                                                        // this row has just filled; otherwise drawing goes
+                                                        // back through regain.
+                                                        WaitNextRound();
                                                         if (iii == labelNumX)
                                                         {
                                                             e.HasMorePages = true;
@@ -683,6 +712,7 @@ namespace TelmeNex
                                                     }
                                                     else
                                                     {
+                                                        WaitNextRound();
                                                         if (iii == labelNumX && jjj == labelNumY - 1)
                                                         {
                                                             e.HasMorePages = true;

@@ -119,6 +119,11 @@ namespace TelmeNex
         /// </summary>
         private void OK_Click(object sender, EventArgs e)
         {
+            if (decimal.Parse(LabelWidthTb.Text) <= 0 || decimal.Parse(LabelHeightTb.Text) <= 0)
+            {
+                MessageBox.Show("标签宽和标签高须大于0，请调整纸张、页边距、个数或间距");
+                return;
+            }
             csprint.MyName = MyNameTb.Text;
             csprint.PaperName = PaperNameCb.Text;
             csprint.PaperLeft = ToPInch(PaperLeftNud);

@@ -55,6 +55,27 @@ namespace TelmeNex.Tests
             Assert.Equal(Color.Gray.ToArgb(), board.WinGridBmp.GetPixel(80, 235).ToArgb());
         }
 
+        [Fact]
+        public void LabelWizardRefusesASheetWithNoRoomForALabel()
+        {
+            TestBoard board = new TestBoard();
+            System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+            bool open = false;
+            Dialogs.Drive<FormLabelWizard>(board.ShowMyPrintConfig, f =>
+            {
+                Dialogs.Find<NumericUpDown>(f, "PaperWidthNud").Value = 100;
+                Dialogs.Find<NumericUpDown>(f, "PaperLeftNud").Value = 60;
+                Dialogs.Find<NumericUpDown>(f, "PaperRightNud").Value = 60;
+                using (Dialogs.Answer(null, messages))
+                    Dialogs.Click(f, "OK");
+                open = f.Visible && f.DialogResult == DialogResult.None;
+                Dialogs.Click(f, "Cancel");
+            });
+            Assert.True(open);
+            Assert.Single(messages);
+            Assert.Equal(new[] { 402, 0, 402 }, new[] { board.MyCsPrint.csprint.PaperWidth, board.MyCsPrint.csprint.PaperLeft, board.MyCsPrint.csprint.LabelWidth });
+        }
+
         /// <summary>A board with a text of two parts, 常规 and 序列号 001 to 005, two by two labels a page, three of each.</summary>
         static TestBoard SerialBoard()
         {
@@ -75,9 +96,7 @@ namespace TelmeNex.Tests
         [Fact]
         public void PrintMakesPdfOfAllLabels()
         {
-            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
-            Directory.CreateDirectory(dir);
-            string[] before = Directory.GetFiles(dir);
+            string[] before = Pdfs();
             TestBoard board = SerialBoard();
             CsPrint p = board.MyCsPrint.csprint;
             Dialogs.Drive<FormPrintWizard>(board.print, f => Dialogs.Click(f, "PrintBt"));
@@ -88,28 +107,138 @@ namespace TelmeNex.Tests
             Assert.Equal(5, p.temp.Count);
             Assert.NotEqual(TestBoard.Png(p.temp[3]), TestBoard.Png(p.temp[4]));
             // 5 labels x 3 copies = 15 places, 4 a page.
-            string pages = null;
-            for (int i = 0; i < 120 && pages == null; i++)
-            {
-                Thread.Sleep(500);
-                foreach (string pdf in Directory.GetFiles(dir).Except(before))
-                {
-                    Process info = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
-                    string text = info.StandardOutput.ReadToEnd();
-                    info.WaitForExit();
-                    pages = text.Split('\n').Where(l => l.StartsWith("Pages:")).Select(l => l.Substring(6).Trim()).FirstOrDefault();
-                }
-            }
+            string pages = Run("pdfinfo", "\"" + NewPdf(before) + "\"").Split('\n').Where(l => l.StartsWith("Pages:")).Select(l => l.Substring(6).Trim()).FirstOrDefault();
             Assert.Equal("4", pages);
+        }
+
+        static string Run(string program, string args)
+        {
+            Process run = Process.Start(new ProcessStartInfo(program, args) { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = run.StandardOutput.ReadToEnd();
+            run.WaitForExit();
+            return text;
+        }
+
+        /// <summary>The PDFs in ~/PDF once the printer has no job left.</summary>
+        static string[] Pdfs()
+        {
+            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(dir);
+            for (int i = 0; i < 120 && Run("lpstat", "-o") != ""; i++)
+                Thread.Sleep(500);
+            return Directory.GetFiles(dir);
+        }
+
+        /// <summary>The PDF that the job added to ~/PDF since before.</summary>
+        static string NewPdf(string[] before)
+        {
+            for (int i = 0; i < 120; i++)
+            {
+                string[] added = Pdfs().Except(before).ToArray();
+                if (added.Length > 0)
+                    return Assert.Single(added);
+                Thread.Sleep(500);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A board with a text and a QR code, both the serial number 01 to count, one label a page;
+        /// with a host, in a shown window, as example/Program.cs does.
+        /// </summary>
+        static TestBoard NumberedBoard(int count, Form host)
+        {
+            TestBoard board = new TestBoard();
+            if (host != null)
+            {
+                board.Dock = DockStyle.Fill;
+                host.Controls.Add(board);
+                host.Show();
+            }
+            SerialDataS numbers = new SerialDataS { DataType = 2, DataRange = 2, DataStart = "01", DataIncre = "1", DataEnd = count.ToString("00") };
+            CsEleText t = new CsEleText(20, 20, 400, 140);
+            CsBarcode bar = new CsBarcode(100, 200, 300, 400);
+            bar.nBType = BType.QRCODE;
+            bar.nAccuracy = 40;
+            foreach (CsEleBase e in new CsEleBase[] { t, bar })
+            {
+                e.IsSelected = false;
+                e.rtf = new RichTextBox { Text = "N" }.Rtf;
+                e.MyDataSub.lbItems = new[] { "序列号", "", "", "", "" };
+                e.MySerialData.NumofSeg = 1;
+                e.MySerialData.DataSeg1 = numbers;
+                board.sPaintBoard.SList.Add(e);
+            }
+            return board;
+        }
+
+        /// <summary>Waits, repainting the board, until the print threads end.</summary>
+        static void WaitPrinting(TestBoard board)
+        {
+            CsPrint p = board.MyCsPrint.csprint;
+            for (int i = 0; i < 3000 && (p.thrdgetlabel.IsAlive || p.thrdprint.IsAlive); i++)
+            {
+                board.Refresh();
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.False(p.thrdgetlabel.IsAlive || p.thrdprint.IsAlive);
+        }
+
+        /// <summary>The QR code on each page of the PDF that the job added to ~/PDF, page by page.</summary>
+        static string PrintedNumbers(string[] before)
+        {
+            string pages = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Run("pdftoppm", "-r 100 -png \"" + NewPdf(before) + "\" " + pages);
+            ZXing.BarcodeReader reader = new ZXing.BarcodeReader();
+            reader.Options.PossibleFormats = new[] { ZXing.BarcodeFormat.QR_CODE };
+            return string.Join(" ", Directory.GetFiles(Path.GetDirectoryName(pages), Path.GetFileName(pages) + "*.png").OrderBy(f => f).Select(f =>
+            {
+                using (Bitmap page = new Bitmap(f))
+                {
+                    ZXing.Result r = reader.Decode(page);
+                    return r == null ? "?" : r.Text;
+                }
+            }));
+        }
+
+        [Fact]
+        public void PrintWizardInAShownWindowPrintsEveryLabelOnce()
+        {
+            string[] before = Pdfs();
+            using (Form host = new Form())
+            {
+                TestBoard board = NumberedBoard(6, host);
+                string rtf = ((CsEleBase)board.sPaintBoard.SList[0]).rtf;
+                Dialogs.Drive<FormPrintWizard>(board.print, f => Dialogs.Click(f, "PrintBt"));
+                WaitPrinting(board);
+                Assert.Equal("01 02 03 04 05 06", PrintedNumbers(before));
+                Assert.Equal(rtf, ((CsEleBase)board.sPaintBoard.SList[0]).rtf);
+            }
+        }
+
+        [Fact]
+        public void BatchOfMoreThanTenLabelsPrintsAndPreviewsEveryLabelInOrder()
+        {
+            string[] before = Pdfs();
+            TestBoard board = NumberedBoard(12, null);
+            board.print(true);
+            WaitPrinting(board);
+            Assert.Equal("01 02 03 04 05 06 07 08 09 10 11 12", PrintedNumbers(before));
+            Assert.Equal(12, PreviewPages(board));
         }
 
         [Fact]
         public void PreviewShowsTheSamePages()
         {
-            TestBoard board = SerialBoard();
+            Assert.Equal(4, PreviewPages(SerialBoard()));
+        }
+
+        /// <summary>printView, and the number of pages its preview dialog shows.</summary>
+        static int PreviewPages(TestBoard board)
+        {
             CsPrint p = board.MyCsPrint.csprint;
             board.printView();
-            p.thrdgetlabel.Join(30000);
             PrintPreviewDialog dlg = null;
             int last = 1000;
             try
@@ -129,7 +258,7 @@ namespace TelmeNex.Tests
                     dlg.Invoke(new Action(dlg.Close));
             }
             Assert.True(p.thrdprint.Join(30000));
-            Assert.Equal(3, last);
+            return last + 1;
         }
 
         [Theory]
