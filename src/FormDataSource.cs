@@ -34,12 +34,12 @@ namespace TelmeNex
         }
 
         /// <summary>
-        /// Disposing right after hiding means this instance cannot be shown again, so another pick
-        /// needs a new form.
+        /// Disposing right after ending the dialog means this instance cannot be shown again, so
+        /// another pick needs a new form.
         /// </summary>
         private void Cancel_Click(object sender, EventArgs e)
         {
-            this.Visible = false;
+            this.DialogResult = DialogResult.Cancel;
             this.Dispose();
         }
 
@@ -330,14 +330,14 @@ namespace TelmeNex
         }
 
         /// <summary>
-        /// Accepts only when the grid has at least one row and one column. Hiding rather than
-        /// closing keeps the public grid readable by the caller.
+        /// Accepts only when the grid has at least one row and one column. Setting DialogResult
+        /// ends the modal dialog without disposing it, so the caller can still read the public grid.
         /// </summary>
         private void OK_Click(object sender, EventArgs e)
         {
             if (dataGridView1.RowCount * dataGridView1.ColumnCount > 0)
             {
-                this.Hide();
+                this.DialogResult = DialogResult.OK;
             }
             else
             {

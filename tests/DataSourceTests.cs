@@ -12,14 +12,15 @@ namespace TelmeNex.Tests
     {
         static readonly string Data = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data"));
 
-        /// <summary>board.DataConnect: the form opens file, then its button is pressed.</summary>
-        static List<string> Connect(CsMainDrawBoard board, string file, string button)
+        /// <summary>board.DataConnect: the form opens each file, then its button is pressed.</summary>
+        static List<string> Connect(CsMainDrawBoard board, string button, params string[] files)
         {
             List<string> messages = new List<string>();
             Dialogs.Drive<FormDataSource>(board.DataConnect, frm =>
             {
-                using (Dialogs.Answer(Path.Combine(Data, file), messages))
-                    Dialogs.Click(frm, "打开文件");
+                foreach (string file in files)
+                    using (Dialogs.Answer(Path.Combine(Data, file), messages))
+                        Dialogs.Click(frm, "打开文件");
                 Dialogs.Click(frm, button);
             });
             return messages;
@@ -29,7 +30,7 @@ namespace TelmeNex.Tests
         public void TextFileLoadsOneNameARow()
         {
             TestBoard board = new TestBoard();
-            Assert.Empty(Connect(board, "names.txt", "OK"));
+            Assert.Empty(Connect(board, "OK", "names.txt"));
             Assert.Equal(new[,] { { "", "Alice", "Bob", "Carol" } }, board.sPaintBoard.strData);
             Assert.Equal(new[] { "" }, board.sPaintBoard.SegName);
         }
@@ -38,7 +39,7 @@ namespace TelmeNex.Tests
         public void ExcelSheetLoadsAndPrintsOneLabelARow()
         {
             TestBoard board = new TestBoard();
-            Assert.Empty(Connect(board, "table.xls", "OK"));
+            Assert.Empty(Connect(board, "OK", "table.xls"));
             Assert.Equal(new[,] { { "名称", "苹果", "香蕉", "橙子" }, { "数量", "12", "7", "30" } }, board.sPaintBoard.strData);
             Assert.Equal(new[] { "名称", "数量" }, board.sPaintBoard.SegName);
 
@@ -58,10 +59,24 @@ namespace TelmeNex.Tests
         public void EmptyTextFileShowsTheMessageAndKeepsTheTable()
         {
             TestBoard board = new TestBoard();
-            Connect(board, "names.txt", "OK");
+            Connect(board, "OK", "names.txt");
             string[,] before = board.sPaintBoard.strData;
-            Assert.Equal(new[] { "文本文档为空" }, Connect(board, "empty.txt", "Cancel"));
+            Assert.Equal(new[] { "文本文档为空" }, Connect(board, "Cancel", "empty.txt"));
             Assert.Same(before, board.sPaintBoard.strData);
+        }
+
+        [Fact]
+        public void HostIsEnabledAfterCancelAndAfterOk()
+        {
+            TestBoard board = new TestBoard();
+            Form host = new Form();
+            host.Controls.Add(board);
+            host.Show();
+            Connect(board, "Cancel", "names.txt");
+            Assert.True(host.Enabled);
+            Connect(board, "OK", "names.txt");
+            Assert.True(host.Enabled);
+            host.Dispose();
         }
 
         [Theory]
