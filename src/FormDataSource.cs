@@ -155,8 +155,8 @@ namespace TelmeNex
                                 
                                 dataGridView1.RowCount = dataGridView1.RowCount-1;
                             }
-                            dataGridView1[0, lines.Length].Value = "";
                         }
+                        dataGridView1[0, v].Value = "";
                         
                     }
                 }

@@ -79,6 +79,14 @@ namespace TelmeNex.Tests
             host.Dispose();
         }
 
+        [Fact]
+        public void TextFileSkipsBlankLines()
+        {
+            TestBoard board = new TestBoard();
+            Assert.Empty(Connect(board, "OK", "blank.txt"));
+            Assert.Equal(new[,] { { "", "L1", "L3" } }, board.sPaintBoard.strData);
+        }
+
         [Theory]
         [InlineData(true, "Microsoft.Jet.OLEDB.4.0")]
         [InlineData(false, "Microsoft.ACE.OLEDB.12.0")]
