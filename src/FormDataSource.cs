@@ -320,6 +320,7 @@ namespace TelmeNex
                 oda.Fill(dt);
                 // A trailing empty row, as the .txt path adds: the board keeps all rows but the last.
                 dt.Rows.Add(dt.NewRow());
+                dataGridView1.Columns.Clear();
                 dataGridView1.DataSource = dt.DefaultView;
                 dataGridView1.Refresh();
             }

@@ -87,6 +87,14 @@ namespace TelmeNex.Tests
             Assert.Equal(new[,] { { "", "L1", "L3" } }, board.sPaintBoard.strData);
         }
 
+        [Fact]
+        public void ExcelAfterTextHasOnlyTheSheetColumns()
+        {
+            TestBoard board = new TestBoard();
+            Assert.Empty(Connect(board, "OK", "names.txt", "table.xls"));
+            Assert.Equal(new[] { "名称", "数量" }, board.sPaintBoard.SegName);
+        }
+
         [Theory]
         [InlineData(true, "Microsoft.Jet.OLEDB.4.0")]
         [InlineData(false, "Microsoft.ACE.OLEDB.12.0")]
