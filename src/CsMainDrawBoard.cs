@@ -110,10 +110,7 @@ namespace TelmeNex
         #endregion
         public void selectall()//把SList的成员都选中
         {
-            foreach (CsEleBase ce in sPaintBoard.SList)
-            {
-                ce.IsSelected = true;
-            }
+            sPaintBoard.multiBackupElementForUndo(int.MinValue, int.MinValue, int.MaxValue, int.MaxValue);//套索框住全部，同时设好SelectedElement与AllElementSet
 
         }
         public void DoLeftAlign()
@@ -910,7 +907,7 @@ namespace TelmeNex
                                 sPaintBoard.SelectedElement = null;
                             }
                         }
-                        if (PaintStatus != OnPaintStatus.Modify)
+                        if (PaintStatus != OnPaintStatus.Modify && !(PaintStatus == OnPaintStatus.Select && X_Current - Start_X_Op + (Y_Current - Start_Y_Op) > 12))
                         {
                             sPaintBoard.deGroupSelected();
                             sPaintBoard.DoSelectElement(P_rightDown.X - deltaX, P_rightDown.Y - deltaY);
@@ -1176,6 +1173,7 @@ namespace TelmeNex
             this.属性ToolStripMenuItem1});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(173, 232);
+            this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
             // 
             // 设置标签ToolStripMenuItem
             // 
@@ -1462,10 +1460,7 @@ namespace TelmeNex
             }
             else if (e.KeyData == (Keys.A | Keys.Control))
             {
-                foreach (CsEleBase c in sPaintBoard.SList)
-                {
-                    c.IsSelected = true;
-                }
+                selectall();
             }
             else if (e.KeyData == (Keys.R | Keys.Control))
             {
@@ -1584,6 +1579,12 @@ namespace TelmeNex
             this.contextMenuStrip1.Items[8].Enabled = this.GetRedoEnabled();
             this.contextMenuStrip1.Items[9].Enabled = this.GetUndoEnabled();
 
+        }
+
+        private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            this.contextMenuStrip1.Items[8].Enabled = this.GetRedoEnabled();
+            this.contextMenuStrip1.Items[9].Enabled = this.GetUndoEnabled();
         }
 
         private void 清除所有内容ToolStripMenuItem_Click(object sender, EventArgs e)

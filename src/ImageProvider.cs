@@ -205,7 +205,7 @@ namespace TelmeNex
             }
             else if (rt == RotateType.LeftDown)
             {
-                center = new Point(rect.X +rect.Width, rect.Y);
+                center = new Point(rect.X, rect.Y + rect.Height);
             }
             else if (rt == RotateType.LeftUp)
             {

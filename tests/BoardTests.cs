@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using TelmeNex;
@@ -161,6 +162,65 @@ namespace TelmeNex.Tests
             board.Drag(30, 25, 30, 25);
             board.Drag(30, 25, 60, 40);
             Assert.Equal(new[] { 100, 70, 300, 190 }, Box(a));
+        }
+
+        [Fact]
+        public void DragOnEmptyBoardSelectsWhatTheBoxMeets()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 60, 40);
+            board.Draw(OnPaintOption.Rect, 80, 60, 120, 100);
+            board.Draw(OnPaintOption.Rect, 200, 200, 240, 240);
+            ArrayList list = board.sPaintBoard.SList;
+
+            board.Drag(10, 10, 90, 70);
+            Assert.Equal(new[] { list[0], list[1] }, board.sPaintBoard.getSelectedList().ToArray());
+            Assert.Same(list[1], board.sPaintBoard.SelectedElement);
+        }
+
+        [Fact]
+        public void CtrlAThenArrowAndAlignMoveEveryElement()
+        {
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 60, 40);
+            board.Draw(OnPaintOption.Rect, 80, 60, 120, 100);
+            board.Drag(150, 150, 150, 150);
+            ArrayList list = board.sPaintBoard.SList;
+
+            board.Key(Keys.A | Keys.Control, true);
+            board.Key(Keys.Left, false);
+            Assert.False(CsMainDrawBoard.ctrpress);
+            Assert.Equal(new[] { 30, 40, 110, 80 }, Box(list[0]));
+            Assert.Equal(new[] { 150, 120, 230, 200 }, Box(list[1]));
+            board.DoLeftAlign();
+            Assert.Equal(new[] { 30, 120, 110, 200 }, Box(list[1]));
+        }
+
+        [Fact]
+        public void ContextMenuUndoFollowsTheHistory()
+        {
+            TestBoard board = new TestBoard();
+            ToolStripItem redo = board.contextMenuStrip1.Items[8], undo = board.contextMenuStrip1.Items[9];
+            board.Draw(OnPaintOption.Rect, 20, 20, 60, 40);
+            undo.PerformClick();
+            Assert.False(undo.Enabled);
+
+            board.Draw(OnPaintOption.Rect, 20, 20, 60, 40);
+            board.contextMenuStrip1.Show(board, 10, 10);
+            Assert.True(undo.Enabled);
+            Assert.False(redo.Enabled);
+            board.contextMenuStrip1.Close();
+        }
+
+        [Fact]
+        public void RotateLeftDownTurnsAboutTheLeftBottomCorner()
+        {
+            Bitmap b = new Bitmap(20, 10);
+            Graphics.FromImage(b).Clear(Color.Red);
+            Bitmap r = ImageProvider.Rotate(b, 270, RotateType.LeftDown);
+            // About the left-bottom corner the turned image covers the canvas's lower left; about the right-top one, its top.
+            Assert.Equal(255, r.GetPixel(2, 17).A);
+            Assert.Equal(0, r.GetPixel(7, 2).A);
         }
 
         [Fact]

@@ -26,6 +26,11 @@ namespace TelmeNex.Tests
             else OnMouseUp(e);
         }
 
+        public void Key(Keys keys, bool down)
+        {
+            if (down) OnKeyDown(new KeyEventArgs(keys)); else OnKeyUp(new KeyEventArgs(keys));
+        }
+
         /// <summary>Hover (which picks the handle or move), press, drag and release.</summary>
         public void Drag(int x0, int y0, int x1, int y1)
         {
