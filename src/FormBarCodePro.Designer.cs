@@ -353,6 +353,11 @@ namespace TelmeNex
             0,
             0,
             0});
+            this.nudXScale.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
             this.nudXScale.Location = new System.Drawing.Point(308, 52);
             this.nudXScale.Name = "nudXScale";
             this.nudXScale.Size = new System.Drawing.Size(110, 23);

@@ -123,5 +123,21 @@ namespace TelmeNex.Tests
             Assert.True(heights[1] > 100);
             Assert.Equal(100 + 2 * (heights[1] - 100), heights[3]);
         }
+
+        [Fact]
+        public void Pdf417RatioOffersNoZero()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormBarCodePro>(() => board.Draw(OnPaintOption.BarCodeBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<ComboBox>(f, "cbBType").SelectedIndex = (int)BType.PDF417;
+                NumericUpDown x = Dialogs.Find<NumericUpDown>(f, "nudXScale");
+                x.Value = x.Minimum;
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "12345";
+                Dialogs.Click(f, "OK");
+            });
+            board.DoReFresh(true);
+            Assert.NotNull(((CsBarcode)board.sPaintBoard.SList[0]).BarCodeImg);
+        }
     }
 }
