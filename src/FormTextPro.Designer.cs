@@ -311,6 +311,7 @@ namespace TelmeNex
             this.Name = "FormTextPro";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "文本属性";
+            this.Load += new System.EventHandler(this.FormTextPro_Load);
             ((System.ComponentModel.ISupportInitialize)(this.nudWordSpace)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAngle)).EndInit();
             this.tabControl1.ResumeLayout(false);

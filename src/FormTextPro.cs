@@ -16,13 +16,6 @@ namespace TelmeNex
         {
             InitializeComponent();
             this.t = t;
-            // The text is drawn in the colour at the start of the rich text, so the colour list
-            // shows that one.
-            richTextBox1.Rtf = t.rtf;
-            int color = richTextBox1.SelectionColor.ToArgb();
-            foreach (string n in cbColor.Items)
-                if (Color.FromName(n).ToArgb() == color)
-                    cbColor.SelectedItem = n;
             efont = t.EFont;
             lbFont.Text = efont.Name + " " + efont.Size;
             nudWordSpace.Value = t.WordSpcace;
@@ -34,9 +27,21 @@ namespace TelmeNex
             cbRotateBase.SelectedIndex = (int)t.RotateBase;
         }
 
+        private void FormTextPro_Load(object sender, EventArgs e)
+        {
+            // Loaded here, not in the constructor: Mono resets the colour of text loaded before showing.
+            // The text is drawn in the colour at the start of the rich text, so the colour list
+            // shows that one.
+            richTextBox1.Rtf = t.rtf;
+            int color = richTextBox1.SelectionColor.ToArgb();
+            foreach (string n in cbColor.Items)
+                if (Color.FromName(n).ToArgb() == color)
+                    cbColor.SelectedItem = n;
+        }
+
         private void cbColor_SelectedIndexChanged(object sender, EventArgs e)
         {
-            richTextBox1.SelectAll();
+            richTextBox1.Select(0, richTextBox1.TextLength);
             richTextBox1.SelectionColor = Color.FromName(cbColor.Text);
         }
 

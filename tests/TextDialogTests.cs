@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using TelmeNex;
 using Xunit;
@@ -112,6 +115,42 @@ namespace TelmeNex.Tests
             board.sPaintBoard.Is_Print = true;
             board.DoReFresh(true);
             Assert.True(plain.Width < composed.Width && composed.Width < shown);
+        }
+
+        [Fact]
+        public void ReopenedTextKeepsItsColourOnOk()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem = "Blue";
+                Dialogs.Click(f, "OK");
+            });
+            object shown = null;
+            Dialogs.Drive<FormTextPro>(board.DoubleClickBoard, f =>
+            {
+                shown = Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem;
+                Dialogs.Click(f, "OK");
+            });
+            Assert.Equal("Blue", shown);
+            Assert.Contains(@"\red0\green0\blue255;", ((CsEleText)board.sPaintBoard.SList[0]).rtf);
+        }
+
+        [Fact]
+        public void EachColourPickColoursTheText()
+        {
+            TestBoard board = new TestBoard();
+            List<Color> colours = new List<Color>();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                foreach (string c in new[] { "Red", "Blue", "Green" })
+                {
+                    Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem = c;
+                    colours.Add(Color.FromArgb(Dialogs.Find<RichTextBox>(f, "richTextBox1").SelectionColor.ToArgb()));
+                }
+                Dialogs.Click(f, "OK");
+            });
+            Assert.Equal(new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 0, 255), Color.FromArgb(0, 128, 0) }, colours);
         }
     }
 }
