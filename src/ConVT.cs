@@ -114,7 +114,7 @@ namespace TelmeNex
                     // whole-string width.
                     ItemWidthMove = align_size.Width - ItemWidth;
                     ItemWidth = ItemWidth + abc.WordSpcace *
-                                            (strword.Length - 1) * zoom + ItemWidthMove + 1;
+                                            Math.Max(strword.Length - 1, 0) * zoom + ItemWidthMove + 1;
                     ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
                     // Spreads the correction evenly over the Length-1 gaps between characters.
                     ItemWidthMove = (float)(ItemWidthMove / (strword.Length - 1));
@@ -167,7 +167,7 @@ namespace TelmeNex
                     align_size = g1.MeasureString(strword, Myfont);
                     ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
                     abc.End_X = abc.Start_X + (int)(ItemWidth / zoom);
-                    Bitmap bitmap = new Bitmap((int)align_size.Width,
+                    Bitmap bitmap = new Bitmap(Math.Max((int)align_size.Width, 1),
 
                         (int)(abc.EFont.Size * 10 * zoom));
                     bitmap.SetResolution(g1.DpiX, g1.DpiY);

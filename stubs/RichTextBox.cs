@@ -42,9 +42,10 @@ namespace TelmeNex
             {
                 Color color = SelectionColor;
                 Font font = SelectionFont;
+                // Cleared first: Mono ignores a Text equal to the one read back, and a lone "\n" reads back as "".
+                fromRtf = false;
                 base.Text = "";
                 base.Text = value;
-                fromRtf = false;
                 SelectAll();
                 base.SelectionColor = color;
                 if (font != null)

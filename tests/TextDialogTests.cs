@@ -152,5 +152,30 @@ namespace TelmeNex.Tests
             });
             Assert.Equal(new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 0, 255), Color.FromArgb(0, 128, 0) }, colours);
         }
+
+        /// <summary>Emptied, a barcode and texts (without and with spacing) draw nothing, and the rectangle after them is drawn.</summary>
+        [Fact]
+        public void EmptiedBarcodeAndTextLeaveTheBoardDrawing()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormBarCodePro>(() => board.Draw(OnPaintOption.BarCodeBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "";
+                Dialogs.Click(f, "OK");
+            });
+            foreach (int space in new[] { 0, 30 })
+                Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 100 + 3 * space, 120, 160 + 3 * space), f =>
+                {
+                    Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "";
+                    Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = space;
+                    Dialogs.Click(f, "OK");
+                });
+            board.Draw(OnPaintOption.Rect, 150, 20, 250, 60);
+            board.sPaintBoard.ClearSelecectFlag();
+            board.DoReFresh(true);
+            board.DoReFresh(true);
+            Assert.Null(((CsBarcode)board.sPaintBoard.SList[0]).BarCodeImg);
+            Assert.True(board.WinGridBmp.GetPixel(150, 40).R < 100);
+        }
     }
 }
