@@ -142,7 +142,7 @@ namespace TelmeNex
                     {
                         if (i == 0)
                         {
-                            g.DrawString(wordDZ[i].ToString(), Myfont, brush, 0, 0);
+                            g.DrawString(wordDZ[i].ToString(), Myfont, brush, 0, (int)ItemHeightMove);
                         }
                         else
                         {

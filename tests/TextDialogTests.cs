@@ -177,5 +177,26 @@ namespace TelmeNex.Tests
             Assert.Null(((CsBarcode)board.sPaintBoard.SList[0]).BarCodeImg);
             Assert.True(board.WinGridBmp.GetPixel(150, 40).R < 100);
         }
+
+        [Fact]
+        public void WithSpacingTheFirstCharacterSitsLikeTheSecond()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "HH";
+                Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = 30;
+                Dialogs.Click(f, "OK");
+            });
+            board.DoReFresh(true);
+            // The top ink row of each half of the drawn text.
+            Bitmap b = ((CsEleText)board.sPaintBoard.SList[0]).fordraw;
+            int[] top = { b.Height, b.Height };
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y).A > 128)
+                        top[2 * x / b.Width] = Math.Min(top[2 * x / b.Width], y);
+            Assert.Equal(top[0], top[1]);
+        }
     }
 }
