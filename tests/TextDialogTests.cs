@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using TelmeNex;
 using Xunit;
@@ -112,6 +115,88 @@ namespace TelmeNex.Tests
             board.sPaintBoard.Is_Print = true;
             board.DoReFresh(true);
             Assert.True(plain.Width < composed.Width && composed.Width < shown);
+        }
+
+        [Fact]
+        public void ReopenedTextKeepsItsColourOnOk()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem = "Blue";
+                Dialogs.Click(f, "OK");
+            });
+            object shown = null;
+            Dialogs.Drive<FormTextPro>(board.DoubleClickBoard, f =>
+            {
+                shown = Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem;
+                Dialogs.Click(f, "OK");
+            });
+            Assert.Equal("Blue", shown);
+            Assert.Contains(@"\red0\green0\blue255;", ((CsEleText)board.sPaintBoard.SList[0]).rtf);
+        }
+
+        [Fact]
+        public void EachColourPickColoursTheText()
+        {
+            TestBoard board = new TestBoard();
+            List<Color> colours = new List<Color>();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                foreach (string c in new[] { "Red", "Blue", "Green" })
+                {
+                    Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem = c;
+                    colours.Add(Color.FromArgb(Dialogs.Find<RichTextBox>(f, "richTextBox1").SelectionColor.ToArgb()));
+                }
+                Dialogs.Click(f, "OK");
+            });
+            Assert.Equal(new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 0, 255), Color.FromArgb(0, 128, 0) }, colours);
+        }
+
+        /// <summary>Emptied, a barcode and texts (without and with spacing) draw nothing, and the rectangle after them is drawn.</summary>
+        [Fact]
+        public void EmptiedBarcodeAndTextLeaveTheBoardDrawing()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormBarCodePro>(() => board.Draw(OnPaintOption.BarCodeBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "";
+                Dialogs.Click(f, "OK");
+            });
+            foreach (int space in new[] { 0, 30 })
+                Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 100 + 3 * space, 120, 160 + 3 * space), f =>
+                {
+                    Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "";
+                    Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = space;
+                    Dialogs.Click(f, "OK");
+                });
+            board.Draw(OnPaintOption.Rect, 150, 20, 250, 60);
+            board.sPaintBoard.ClearSelecectFlag();
+            board.DoReFresh(true);
+            board.DoReFresh(true);
+            Assert.Null(((CsBarcode)board.sPaintBoard.SList[0]).BarCodeImg);
+            Assert.True(board.WinGridBmp.GetPixel(150, 40).R < 100);
+        }
+
+        [Fact]
+        public void WithSpacingTheFirstCharacterSitsLikeTheSecond()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "HH";
+                Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = 30;
+                Dialogs.Click(f, "OK");
+            });
+            board.DoReFresh(true);
+            // The top ink row of each half of the drawn text.
+            Bitmap b = ((CsEleText)board.sPaintBoard.SList[0]).fordraw;
+            int[] top = { b.Height, b.Height };
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y).A > 128)
+                        top[2 * x / b.Width] = Math.Min(top[2 * x / b.Width], y);
+            Assert.Equal(top[0], top[1]);
         }
     }
 }
