@@ -120,7 +120,7 @@ namespace TelmeNex
                     ItemWidthMove = (float)(ItemWidthMove / (strword.Length - 1));
                     // Writes the right edge back to the element in unzoomed units.
                     abc.End_X = abc.Start_X + (int)(ItemWidth / zoom);
-                    if (strword.Length == 0) ItemWidthMove = 0f;
+                    if (strword.Length <= 1) ItemWidthMove = 0f;
                     // The bitmap height is font size × 10 × zoom, independent of the measured
                     // height.
                     Bitmap bitmap = new Bitmap((int)(ItemWidth - ItemWidthMove + 0.5), 

@@ -153,7 +153,7 @@ namespace TelmeNex.Tests
             Assert.Equal(new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 0, 255), Color.FromArgb(0, 128, 0) }, colours);
         }
 
-        /// <summary>Emptied, a barcode and texts (without and with spacing) draw nothing, and the rectangle after them is drawn.</summary>
+        /// <summary>Emptied, a barcode and texts (without and with spacing) draw nothing, a single character with spacing draws, and the rectangle after them is drawn.</summary>
         [Fact]
         public void EmptiedBarcodeAndTextLeaveTheBoardDrawing()
         {
@@ -163,10 +163,10 @@ namespace TelmeNex.Tests
                 Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "";
                 Dialogs.Click(f, "OK");
             });
-            foreach (int space in new[] { 0, 30 })
+            foreach (int space in new[] { 0, 30, 31 })
                 Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 100 + 3 * space, 120, 160 + 3 * space), f =>
                 {
-                    Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "";
+                    Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = space == 31 ? "A" : "";
                     Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = space;
                     Dialogs.Click(f, "OK");
                 });
