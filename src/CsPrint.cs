@@ -365,8 +365,11 @@ namespace TelmeNex
             printPreviewDialog1.Document = docToPrint;
             PrepareLabels();
             // ShowDialog renders the pages, which empties labelImage; PrintPage refills it from
-            // tt.
+            // tt. The preview may leave its own print controller on the document (Mono's does), made
+            // on this thread, which ends; the next print or preview would wait on it, so it is put back.
+            PrintController controller = docToPrint.PrintController;
             printPreviewDialog1.ShowDialog();
+            docToPrint.PrintController = controller;
         }
         /// <summary>
         /// 打印方法

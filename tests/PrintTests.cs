@@ -229,6 +229,17 @@ namespace TelmeNex.Tests
         }
 
         [Fact]
+        public void PrintAfterPreviewPrintsEveryLabel()
+        {
+            TestBoard board = NumberedBoard(3, null);
+            Assert.Equal(3, PreviewPages(board));
+            string[] before = Pdfs();
+            board.print(true);
+            WaitPrinting(board);
+            Assert.Equal("01 02 03", PrintedNumbers(before));
+        }
+
+        [Fact]
         public void PreviewShowsTheSamePages()
         {
             Assert.Equal(4, PreviewPages(SerialBoard()));
