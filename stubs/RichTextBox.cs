@@ -1,6 +1,7 @@
 // Stand-in, compiled only off Windows, for the Windows RichTextBox's handling of rich text, which
-// Mono's RichTextBox does not match: read back from Rtf, its Text ends in an extra "\n"; Text set
-// on a box that held rich text keeps a stray line; characters above U+00FF are written as invalid
+// Mono's RichTextBox does not match: loaded from Rtf, it holds an extra "\n" at the end, which
+// the caret can pass (what is typed there goes onto a second line, in the default colour, as does
+// text typed over a selection that takes it in); characters above U+00FF are written as invalid
 // \'XXXX escapes (Chinese comes back garbled); the text colour is written without \cf; and at a
 // caret with nothing selected it reports the default colour and font instead of those of the
 // character after it. The board turns text into rich text and back on every redraw and print, so
@@ -14,8 +15,6 @@ namespace TelmeNex
 {
     public class RichTextBox : System.Windows.Forms.RichTextBox
     {
-        private bool fromRtf;
-
         public new string Rtf
         {
             get
@@ -28,23 +27,26 @@ namespace TelmeNex
                 Escape(rtf, Text);
                 return rtf.Append(@"\par}").ToString();
             }
-            set { base.Rtf = value; fromRtf = true; }
+            set
+            {
+                base.Rtf = value;
+                // The extra "\n" is taken out, so that the end of the text is the end of the box; the caret
+                // is then put at the start (left after the deletion, an emptied box threw on SelectionColor).
+                if (base.Text.EndsWith("\n"))
+                {
+                    Select(base.Text.Length - 1, 1);
+                    SelectedText = "";
+                    Select(0, 0);
+                }
+            }
         }
 
         public override string Text
         {
-            get
-            {
-                string text = base.Text;
-                return fromRtf && text.EndsWith("\n") ? text.Substring(0, text.Length - 1) : text;
-            }
             set
             {
                 Color color = SelectionColor;
                 Font font = SelectionFont;
-                // Cleared first: Mono ignores a Text equal to the one read back, and a lone "\n" reads back as "".
-                fromRtf = false;
-                base.Text = "";
                 base.Text = value;
                 SelectAll();
                 base.SelectionColor = color;

@@ -131,6 +131,15 @@ namespace TelmeNex.Tests
             return (C)f.Controls.Find(name, true)[0];
         }
 
+        /// <summary>A key pressed (WM_KEYDOWN), then each character of typed (WM_CHAR), as c's window gets them from the keyboard.</summary>
+        public static void Type(Control c, Keys key, string typed)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            wndProc.Invoke(c, new object[] { Message.Create(c.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero) });
+            foreach (char ch in typed)
+                wndProc.Invoke(c, new object[] { Message.Create(c.Handle, 0x102, (IntPtr)ch, IntPtr.Zero) });
+        }
+
         public static void Click(Form f, string name)
         {
             Find<Button>(f, name).PerformClick();

@@ -136,6 +136,54 @@ namespace TelmeNex.Tests
             Assert.Contains(@"\red0\green0\blue255;", ((CsEleText)board.sPaintBoard.SList[0]).rtf);
         }
 
+        /// <summary>A purple text, reopened in the dialog, with what is typed in the box.</summary>
+        static CsEleText Retyped(Action<RichTextBox> type)
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "AB 中文";
+                Dialogs.Find<ComboBox>(f, "cbColor").SelectedItem = "Purple";
+                Dialogs.Click(f, "OK");
+            });
+            Dialogs.Drive<FormTextPro>(board.DoubleClickBoard, f =>
+            {
+                type(Dialogs.Find<RichTextBox>(f, "richTextBox1"));
+                Dialogs.Click(f, "OK");
+            });
+            return (CsEleText)board.sPaintBoard.SList[0];
+        }
+
+        [Fact]
+        public void TypedAtTheEndOfAReopenedTextJoinsIt()
+        {
+            Color typed = Color.Empty;
+            CsEleText t = Retyped(box =>
+            {
+                // A click in the text, then down and to the end of the line.
+                box.Select(1, 0);
+                Dialogs.Type(box, Keys.Down, "");
+                Dialogs.Type(box, Keys.End, "Z");
+                box.Select(box.TextLength - 1, 1);
+                typed = box.SelectionColor;
+            });
+            Assert.Equal("AB 中文Z", new RichTextBox { Rtf = t.rtf }.Text);
+            Assert.Equal(Color.Purple.ToArgb(), typed.ToArgb());
+        }
+
+        [Fact]
+        public void TypedOverTheTextKeepsTheListsColour()
+        {
+            CsEleText t = Retyped(box =>
+            {
+                // All that the box holds, as Ctrl+A selects it.
+                box.Select(0, int.MaxValue);
+                Dialogs.Type(box, Keys.H, "HH");
+            });
+            Assert.Equal("HH", new RichTextBox { Rtf = t.rtf }.Text);
+            Assert.Contains(@"\red128\green0\blue128;", t.rtf);
+        }
+
         [Fact]
         public void EachColourPickColoursTheText()
         {
