@@ -23,9 +23,13 @@ namespace TelmeNex
         private List<Image> t = new List<Image>();
         /// <summary>
         /// The images after rotation. PrintPage refills labelImage from this list when labelImage
-        /// is empty.
+        /// is empty. A preview keeps every round of its batch here, a print only the current one.
         /// </summary>
         private List<Image> tt = new List<Image>();
+        /// <summary>
+        /// True while DoPrintPreview runs, so that PrepareLabels adds each round to tt.
+        /// </summary>
+        private bool previewing = false;
         protected LabelShape labelShapeType = LabelShape.RoundRectangle;
         protected float labelRadius = 3f;
         /// <summary>
@@ -363,12 +367,15 @@ namespace TelmeNex
             // page settings, such as Landscape, do not carry over.
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
             printPreviewDialog1.Document = docToPrint;
+            tt.Clear();
+            previewing = true;
             PrepareLabels();
             // ShowDialog renders the pages, which empties labelImage; PrintPage refills it from
             // tt. The preview may leave its own print controller on the document (Mono's does), made
             // on this thread, which ends; the next print or preview would wait on it, so it is put back.
             PrintController controller = docToPrint.PrintController;
             printPreviewDialog1.ShowDialog();
+            previewing = false;
             docToPrint.PrintController = controller;
         }
         /// <summary>
@@ -400,10 +407,12 @@ namespace TelmeNex
                 }
             // temp is copied into labelImage and then into t. GetPrintList(t) returns the images
             // to print, which are held both in labelImage (used up by PrintPage) and in tt (kept
-            // for refilling). Only the lists are copied; when there is no rotation, the Image
+            // for refilling; a preview keeps every round, so printing what it has shown prints the
+            // whole batch). Only the lists are copied; when there is no rotation, the Image
             // objects are shared with temp.
             t.Clear();
-            tt.Clear();
+            if (!previewing)
+                tt.Clear();
             foreach (Image img in labelImage)
             {
                 Image p = img;
@@ -469,6 +478,10 @@ namespace TelmeNex
             {
                 foreach (Image p in tt) labelImage.Add(p);
             }
+            // Images turned by 90 or 270 degrees in GetPrintList are drawn in a box with the label's
+            // width and height exchanged, every label of the job alike; the fields keep their values.
+            bool turned = labelHeadTo == LabelHeadTo.Left || labelHeadTo == LabelHeadTo.Right;
+            int width = turned ? labelHeight : labelWidth, height = turned ? labelWidth : labelHeight;
 
         // Reached by goto when has is above zero and the images ran out before the page was full.
         regain://当打印图片不满一页时又不是结束时，会重新记载图片打印
@@ -497,17 +510,6 @@ namespace TelmeNex
                 {
                     foreach (Image p in labelImage)
                     {
-                        // Images rotated by 90 or 270 degrees in GetPrintList need their width and
-                        // height exchanged. The swap changes the fields themselves, so LabelWidth
-                        // and LabelHeight read during printing return exchanged values. The swap
-                        // is reversed where the last label of the job is drawn.
-                        if (labelHeadTo == LabelHeadTo.Left || labelHeadTo == LabelHeadTo.Right)
-                        {
-                            int a;
-                            a = labelHeight;
-                            labelHeight = labelWidth;
-                            labelWidth = a;
-                        }
                         // j is a field, not a local, so the number of copies of one image already
                         // drawn carries over to the next page. Only the remaining numOfEveryLabel
                         // - j copies are drawn here.
@@ -520,7 +522,7 @@ namespace TelmeNex
                             {
                                 if (jjj >= 1)
                                 {
-                                    e.Graphics.DrawImage(p, PaperLeft, (jjj - 1) * (labelHeight + labelDisY) + PaperTop, labelWidth, labelHeight);
+                                    e.Graphics.DrawImage(p, PaperLeft, (jjj - 1) * (height + labelDisY) + PaperTop, width, height);
                                     jjj -= 1;
                                     j += 1;
                                     // All copies of this image have been drawn, so the image is
@@ -540,13 +542,6 @@ namespace TelmeNex
                                             {
                                                 e.HasMorePages = false;
                                                 isOver = true;
-                                                if (labelHeadTo == LabelHeadTo.Left || labelHeadTo == LabelHeadTo.Right)
-                                                {
-                                                    int a;
-                                                    a = labelHeight;
-                                                    labelHeight = labelWidth;
-                                                    labelWidth = a;
-                                                }
                                             }
                                             else
                                             {
@@ -599,7 +594,7 @@ namespace TelmeNex
                                         // in break, return or goto.
                                         for (; iii <= labelNumX; )
                                         {
-                                            e.Graphics.DrawImage(p, iii * (labelWidth + labelDisX) + PaperLeft, (jjj - 1) * (labelHeight + labelDisY) + PaperTop, labelWidth, labelHeight);
+                                            e.Graphics.DrawImage(p, iii * (width + labelDisX) + PaperLeft, (jjj - 1) * (height + labelDisY) + PaperTop, width, height);
                                             j++;
                                             iii++;
                                             if (j == numOfEveryLabel)
@@ -612,13 +607,6 @@ namespace TelmeNex
                                                     {
                                                         e.HasMorePages = false;
                                                         isOver = true;
-                                                        if (labelHeadTo == LabelHeadTo.Left || labelHeadTo == LabelHeadTo.Right)
-                                                        {
-                                                            int a;
-                                                            a = labelHeight;
-                                                            labelHeight = labelWidth;
-                                                            labelWidth = a;
-                                                        }
                                                     }
                                                     else
                                                     {
@@ -692,7 +680,7 @@ namespace TelmeNex
                                         // in break, return or goto.
                                         for (; jjj >= 0; )
                                         {
-                                            e.Graphics.DrawImage(p, iii * (labelWidth + labelDisX) + PaperLeft, (jjj - 1) * (labelHeight + labelDisY) + PaperTop, labelWidth, labelHeight);
+                                            e.Graphics.DrawImage(p, iii * (width + labelDisX) + PaperLeft, (jjj - 1) * (height + labelDisY) + PaperTop, width, height);
                                             j++;
                                             iii++;
                                             if (j == numOfEveryLabel)
@@ -705,13 +693,6 @@ namespace TelmeNex
                                                     {
                                                         e.HasMorePages = false;
                                                         isOver = true;
-                                                        if (labelHeadTo == LabelHeadTo.Left || labelHeadTo == LabelHeadTo.Right)
-                                                        {
-                                                            int a;
-                                                            a = labelHeight;
-                                                            labelHeight = labelWidth;
-                                                            labelWidth = a;
-                                                        }
                                                     }
                                                     else
                                                     {

@@ -226,6 +226,12 @@ namespace TelmeNex.Tests
             WaitPrinting(board);
             Assert.Equal("01 02 03 04 05 06 07 08 09 10 11 12", PrintedNumbers(before));
             Assert.Equal(12, PreviewPages(board));
+
+            // Printing the document again, as the preview's print button does, prints the whole batch.
+            before = Pdfs();
+            board.MyCsPrint.csprint.docToPrint.PrintController = new StandardPrintController();
+            board.MyCsPrint.csprint.docToPrint.Print();
+            Assert.Equal("01 02 03 04 05 06 07 08 09 10 11 12", PrintedNumbers(before));
         }
 
         [Fact]
@@ -343,6 +349,36 @@ namespace TelmeNex.Tests
                         seen += c.R > 200 && c.G < 50 ? "R" : c.G > 100 && c.R < 50 ? "G" : c.B > 200 && c.R < 50 ? "B" : ".";
                     }
                 Assert.Equal(expected[page], seen);
+            }
+        }
+
+        [Fact]
+        public void LabelsTurnedLeftAreDrawnAlikeAndTheLabelSizeStays()
+        {
+            CsPrint p = new CsPrint();
+            p.PaperWidth = 40;
+            p.PaperHeight = 30;
+            p.LabelHeadTo = LabelHeadTo.Left;
+            p.has = 0;
+            foreach (int count in new[] { 3, 2 })
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    Bitmap img = new Bitmap(4, 4);
+                    Graphics.FromImage(img).Clear(Color.Red);
+                    p.labelImage.Add(img);
+                }
+                for (int page = 0; page < count; page++)
+                {
+                    Bitmap sheet = new Bitmap(50, 50);
+                    Graphics g = Graphics.FromImage(sheet);
+                    g.Clear(Color.White);
+                    Rectangle all = new Rectangle(0, 0, 50, 50);
+                    p.docToPrint_PrintPage(null, new PrintPageEventArgs(g, all, all, new PageSettings()));
+                    // The 40 x 30 label is drawn turned, 30 wide and 40 high.
+                    Assert.Equal(new[] { Color.Red.ToArgb(), Color.White.ToArgb() }, new[] { sheet.GetPixel(25, 35).ToArgb(), sheet.GetPixel(35, 5).ToArgb() });
+                }
+                Assert.Equal(new[] { 40, 30 }, new[] { p.LabelWidth, p.LabelHeight });
             }
         }
 
