@@ -15,10 +15,14 @@ namespace TelmeNex
         //一维码属性
         public int nHeight
         {
-            // The new height always moves End_Y, whatever the current rotation.
+            // The new height moves the side that the getter reads: End_Y at 0 and 180 degrees,
+            // End_X at 90 and 270.
             set
             {
-                End_Y = Start_Y + value;
+                if (RotationAngle == 0 || RotationAngle == 180)
+                    End_Y = Start_Y + value;
+                else
+                    End_X = Start_X + value;
             }
             // Reading the height has a side effect. When the rotation changed by 90 or 270 since
             // the last read, the box's width and height are swapped and the new angle is recorded.

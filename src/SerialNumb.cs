@@ -126,10 +126,12 @@ namespace TelmeNex
         {
             // Only binary, hex and decimal are parsed into numbers here. For base 36 and base 62,
             // start, end and space stay 0, and those bases are counted on the strings themselves.
+            // A fixed segment (DataType 1) uses only the DataStart string, so its step and end,
+            // which may be left empty, are not parsed.
             long start = 0, end = 0;//十进制下的起始数据与结束数据
             int space = 0;//十进制下的步长
             //换算成十进制
-            if (DataRange == 0)
+            if (DataRange == 0 && DataType != 1)
             {
                 // Convert.ToInt64 throws FormatException for characters outside the base and
                 // OverflowException for values that do not fit.
@@ -137,13 +139,13 @@ namespace TelmeNex
                 end = Convert.ToInt64(DataEnd, 2);
                 space = Convert.ToInt32(DataSpace, 2);
             }
-            if (DataRange == 1)
+            if (DataRange == 1 && DataType != 1)
             {
                 start = Convert.ToInt64(DataStart, 16);
                 end = Convert.ToInt64(DataEnd, 16);
                 space = Convert.ToInt32(DataSpace, 16);
             }
-            if (DataRange == 2)
+            if (DataRange == 2 && DataType != 1)
             {
                 start = Convert.ToInt64(DataStart, 10);
                 end = Convert.ToInt64(DataEnd, 10);

@@ -109,6 +109,33 @@ namespace TelmeNex.Tests
         }
 
         [Fact]
+        public void HeightTypedAtAQuarterTurnReachesTheBars()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormBarCodePro>(() => board.Draw(OnPaintOption.BarCodeBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "ABC";
+                Dialogs.Find<ComboBox>(f, "cbAngle").SelectedIndex = 1;
+                Dialogs.Find<NumericUpDown>(f, "nudHeight").Value = 150;
+                Dialogs.Click(f, "OK");
+            });
+            board.DoReFresh(true);
+            CsBarcode bar = (CsBarcode)board.sPaintBoard.SList[0];
+            int bars = bar.BarCodeImg.Width;
+            decimal shown = 0;
+            Dialogs.Drive<FormBarCodePro>(board.DoubleClickBoard, f =>
+            {
+                shown = Dialogs.Find<NumericUpDown>(f, "nudHeight").Value;
+                Dialogs.Find<NumericUpDown>(f, "nudHeight").Value = 250;
+                Dialogs.Click(f, "OK");
+            });
+            board.DoReFresh(true);
+
+            // At 90 degrees the height runs across the box, and the bars, at zoom 0.5, grow by 50 pixels.
+            Assert.Equal(new[] { 150, 250, 250, bars + 50 }, new[] { (int)shown, bar.nHeight, bar.End_X - bar.Start_X, bar.BarCodeImg.Width });
+        }
+
+        [Fact]
         public void ReadableTextAddsToTheBitmapHeight()
         {
             int[] heights = new int[4];

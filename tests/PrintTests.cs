@@ -397,11 +397,11 @@ namespace TelmeNex.Tests
         }
 
         [Theory]
-        // each segment "type range start step end": type 1 fixed, 2 ascending, 3 descending; range 0 binary, 1 hex, 2 decimal, 3 base 36, 4 base 62
+        // each segment "type range start step end": type 1 fixed (step and end left empty), 2 ascending, 3 descending; range 0 binary, 1 hex, 2 decimal, 3 base 36, 4 base 62
         [InlineData("2 2 001 1 005", "001 002 003 004 005")]
         [InlineData("2 2 08 2 12", "08 10 12")]
         [InlineData("3 2 10 3 01", "10 07 04 01")]
-        [InlineData("1 2 007 1 009", "007")]
+        [InlineData("1 2 007  ", "007")]
         [InlineData("2 0 1 1 100", "1 10 11 100")]
         [InlineData("3 0 11 1 01", "11 10 01")]
         [InlineData("2 1 0E 1 12", "0E 0F 10 11 12")]
