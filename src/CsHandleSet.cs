@@ -19,6 +19,7 @@ namespace TelmeNex
 			Start_Y=el.Start_Y;
 			End_X=el.End_X;
 			End_Y=el.End_Y;
+			ElementType=el.ElementType;
 			IsSelected=false;
 			EnableRotate=el.EnableRotate;
 			RotationAngle=el.GetRotationAngle();

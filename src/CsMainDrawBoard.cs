@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace TelmeNex
@@ -155,7 +156,8 @@ namespace TelmeNex
 
         public void DoZoomOut()
         {
-            MyCsPrint.csprint.PixelPerCmm = MyCsPrint.csprint.PixelPerCmm-0.5f;
+            if (MyCsPrint.csprint.PixelPerCmm > 0.5f)//比例不降到0及以下
+                MyCsPrint.csprint.PixelPerCmm = MyCsPrint.csprint.PixelPerCmm-0.5f;
             DoReFresh(true);
         }
         public void DoUndo()
@@ -223,12 +225,35 @@ namespace TelmeNex
 
         }
 
+        /// <summary>
+        /// A label or element file may make only the types a label holds: this library's own, and
+        /// the framework's lists, drawing values and drawing enums among their fields. Any other type
+        /// stops the load with a SerializationException before an object of it is made.
+        /// </summary>
+        sealed class LabelBinder : SerializationBinder
+        {
+            static readonly Type[] FrameworkTypes = { typeof(ArrayList), typeof(List<string>), typeof(Bitmap), typeof(Color), typeof(Font), typeof(Point) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                Type t = type;
+                while (t != null && t.IsArray)
+                    t = t.GetElementType();
+                if (t != null && (t.Assembly == typeof(LabelBinder).Assembly || t.IsPrimitive || t == typeof(string)
+                    || (t.IsEnum && t.Assembly == typeof(Font).Assembly) || Array.IndexOf(FrameworkTypes, t) >= 0))
+                    return type;
+                throw new SerializationException("标签文件含有不允许的类型: " + typeName);
+            }
+        }
+
         //实现 加载功能
         public bool DoLoadLabel(Stream StreamRead)
         {
             try
             {
                 BinaryFormatter binFormat = new BinaryFormatter();
+                binFormat.Binder = new LabelBinder();
                 sPaintBoard = (CsPaintBoard)binFormat.Deserialize(StreamRead);
 
                 StreamRead.Close();
@@ -239,6 +264,10 @@ namespace TelmeNex
             catch (Exception ex)
             {
                 MessageBox.Show("Exception:" + ex.ToString(), "加载标签错误");
+            }
+            finally
+            {
+                StreamRead.Close();
             }
 
             return false;
@@ -267,6 +296,7 @@ namespace TelmeNex
                         //保存后确定路径名
                         filePath = MySaveFileDialog.FileName;
                         if ((StreamWrite = MySaveFileDialog.OpenFile()) != null)
+                        using (StreamWrite)
                         {
                             BinaryFormatter MyBinaryFormatter = new BinaryFormatter();
                             MyBinaryFormatter.Serialize(StreamWrite, sPaintBoard);
@@ -284,11 +314,13 @@ namespace TelmeNex
                     {
                         StreamWrite = MySaveFileDialog.OpenFile();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Exception:" + ex.ToString(), "保存标签错误");
                         StreamWrite = null;
                     }
                     if ((StreamWrite) != null)
+                    using (StreamWrite)
                     {
                         BinaryFormatter MyBinaryFormatter = new BinaryFormatter();
                         MyBinaryFormatter.Serialize(StreamWrite, sPaintBoard);
@@ -321,6 +353,7 @@ namespace TelmeNex
                 if (MySaveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     if ((StreamWrite = MySaveFileDialog.OpenFile()) != null)
+                    using (StreamWrite)
                     {
                         BinaryFormatter MyBinaryFormatter = new BinaryFormatter();
                         MyBinaryFormatter.Serialize(StreamWrite, sPaintBoard);
@@ -351,6 +384,7 @@ namespace TelmeNex
                     if (MySaveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         if ((StreamWrite = MySaveFileDialog.OpenFile()) != null)
+                        using (StreamWrite)
                         {
                             BinaryFormatter MyBinaryFormatter = new BinaryFormatter();
                             MyBinaryFormatter.Serialize(StreamWrite, SelectedList);
@@ -379,8 +413,10 @@ namespace TelmeNex
                 if (MyOpenFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     if ((StreamRead = MyOpenFileDialog.OpenFile()) != null)
+                    using (StreamRead)
                     {
                         BinaryFormatter MyBinaryFormatter = new BinaryFormatter();
+                        MyBinaryFormatter.Binder = new LabelBinder();
                         ArrayList LoadList;
                         LoadList = (ArrayList)MyBinaryFormatter.Deserialize(StreamRead);
                         sPaintBoard.setList(LoadList);
@@ -504,6 +540,11 @@ namespace TelmeNex
                 MyGraystripPen1.Dispose();
                 MyRedstripPen1.Dispose();
                 MyGraystripPen.Dispose();
+                MywhiteBrush.Dispose();
+                MyGraphicsPath.Dispose();
+                LabelRectPath.Dispose();
+                drawGraphics.Dispose();
+                reducedBmp.Dispose();
                 MyGraphics.Dispose();
 
             }
@@ -559,10 +600,10 @@ namespace TelmeNex
                 MyPen = new Pen(Color.Green, 1.5f);
                 MyPen.DashStyle = DashStyle.Dash;
                 WinDoubleBufferGraphics.DrawRectangle(MyPen,
-                    Start_X_Op,
-                    Start_Y_Op,
-                    X_Current - Start_X_Op,
-                    Y_Current - Start_Y_Op);
+                    Math.Min(Start_X_Op, X_Current),
+                    Math.Min(Start_Y_Op, Y_Current),
+                    Math.Abs(X_Current - Start_X_Op),
+                    Math.Abs(Y_Current - Start_Y_Op));
 
                 MyPen.Dispose();
 
@@ -1471,6 +1512,22 @@ namespace TelmeNex
             {
                 PenWidth += 1.0f;
             }
+            else if (e.KeyData == (Keys.V | Keys.Control))//粘贴
+            {
+                this.DoPasteSelected();
+            }
+            else if (e.KeyData == (Keys.C | Keys.Control))//复制
+            {
+                this.DoCopySelected();
+            }
+            else if (e.KeyData == (Keys.X | Keys.Control))//剪切
+            {
+                this.DoCutSelected();
+            }
+            else if (e.KeyData == (Keys.Z | Keys.Control))//撤销
+            {
+                this.DoUndo();
+            }
             if (Control.ModifierKeys == Keys.Control)
             {
                 ctrpress = true;
@@ -1700,7 +1757,7 @@ namespace TelmeNex
             if (this.sPaintBoard.SelectedElement != null)
             {
                 this.sPaintBoard.SelectedElement.rtf = rtf;
-                ((CsEleText)(sPaintBoard.SelectedElement)).IsMons = false;
+                this.sPaintBoard.SelectedElement.IsMons = false;
                 if (sPaintBoard.SelectedElement.ElementType == OnPaintOption.TextBox)
                 {
                     ((CsEleText)(sPaintBoard.SelectedElement)).EFont = MyFont;
@@ -1718,23 +1775,8 @@ namespace TelmeNex
         #region     //对外接口
         public void ForHandle(IntPtr Handle)
         {
-
-            try
-            {
-                HotKey.RegisterHotKey(Handle, 101, HotKey.KeyModifiers.Ctrl, Keys.V);//ctrl+v粘贴
-                HotKey.RegisterHotKey(Handle, 102, HotKey.KeyModifiers.Ctrl, Keys.C);//ctrl+c复制
-                HotKey.RegisterHotKey(Handle, 103, HotKey.KeyModifiers.Ctrl, Keys.X);//ctrl+x剪切
-                HotKey.RegisterHotKey(Handle, 104, HotKey.KeyModifiers.Ctrl, Keys.Z);//ctrl+z撤销
-
-                HotKey.RegisterHotKey(Handle, 105, HotKey.KeyModifiers.None, Keys.Up);//上下左右
-                HotKey.RegisterHotKey(Handle, 106, HotKey.KeyModifiers.None, Keys.Down);
-                HotKey.RegisterHotKey(Handle, 107, HotKey.KeyModifiers.None, Keys.Left);
-                HotKey.RegisterHotKey(Handle, 108, HotKey.KeyModifiers.None, Keys.Right);
-            }
-            catch
-            {
-            }
-
+            // No system-wide hot keys: ctrl+v/c/x/z reach CsMainDrawBoard_KeyDown and the arrows
+            // CsMainDrawBoard_KeyUp only while the board has the focus, and other programs keep them.
         }
 
         public void ForCHandle(IntPtr Handle)

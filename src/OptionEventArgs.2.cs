@@ -16,13 +16,9 @@ namespace TelmeNex
             this.Message = Message;
         }
 
-        /// <summary>
-        /// sbyte.Parse throws OverflowException unless the stored number lies from -128 to 127,
-        /// e.g. 200 fails while 12 returns 12.
-        /// </summary>
         public int message
         {
-            get { return sbyte.Parse(Message.ToString()); }
+            get { return Message; }
         }
     }
 }

@@ -1,6 +1,11 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using TelmeNex;
 using Xunit;
@@ -36,6 +41,15 @@ namespace TelmeNex.Tests
             Assert.True(board.WinGridBmp.GetPixel(20, 50).R < 128);
             Assert.True(board.WinGridBmp.GetPixel(100, 150).R < 128);
             Assert.True(board.WinGridBmp.GetPixel(60, 50).R > 200);
+
+            // The selected line has only its end handles: its middle moves it.
+            board.Drag(120, 150, 120, 150);
+            board.Drag(120, 150, 120, 170);
+            Assert.Equal(new[] { 40, 340, 440, 340 }, Box(board.sPaintBoard.SList[1]));
+            // Text set while a shape is selected reaches it without a cast to a text.
+            board.Drag(20, 50, 20, 50);
+            board.SetRtf("", board.Font, false);
+            Assert.Same(board.Font, ((CsEleBase)board.sPaintBoard.SList[0]).EFont);
         }
 
         [Fact]
@@ -92,18 +106,55 @@ namespace TelmeNex.Tests
             TestBoard board = new TestBoard();
             board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
             board.Draw(OnPaintOption.Line, 20, 150, 220, 150);
+            board.sPaintBoard.SList.Add(new CsEleText(20, 200, 200, 260));
+            board.sPaintBoard.SList.Add(new CsBarcode(20, 300, 200, 360));
+            CsEleImg picture = new CsEleImg(220, 20, 300, 100);
+            picture.img = new Bitmap(8, 8);
+            board.sPaintBoard.SList.Add(picture);
+            board.DoReFresh(true);
             board.filePath = Path.Combine(Path.GetTempPath(), "telmenex-test.lap");
 
             Assert.Equal(board.filePath, board.DoSaveLabel());
 
             TestBoard loaded = new TestBoard();
             Assert.True(loaded.DoLoadLabel(File.OpenRead(board.filePath)));
-            Assert.Equal(2, loaded.sPaintBoard.SList.Count);
-            for (int i = 0; i < 2; i++)
+            Assert.Equal(5, loaded.sPaintBoard.SList.Count);
+            for (int i = 0; i < 5; i++)
             {
                 Assert.IsType(board.sPaintBoard.SList[i].GetType(), loaded.sPaintBoard.SList[i]);
                 Assert.Equal(Box(board.sPaintBoard.SList[i]), Box(loaded.sPaintBoard.SList[i]));
             }
+            Assert.Equal(8, ((CsEleImg)loaded.sPaintBoard.SList[4]).img.Width);
+        }
+
+        /// <summary>A type no label holds, which notes when a file makes one.</summary>
+        [Serializable]
+        public class Foreign : ISerializable
+        {
+            public static bool Made;
+            public Foreign() { }
+            protected Foreign(SerializationInfo info, StreamingContext context) { Made = true; }
+            public void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        }
+
+        [Fact]
+        public void LabelAndElementFilesMakeNoTypeALabelDoesNotHold()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "telmenex-foreign.lobj");
+            using (Stream s = File.Create(path))
+                new BinaryFormatter().Serialize(s, new ArrayList { new Foreign() });
+            TestBoard board = new TestBoard();
+            board.Draw(OnPaintOption.Rect, 20, 20, 120, 80);
+            List<string> messages = new List<string>();
+            using (Dialogs.Answer(path, messages))
+            {
+                Assert.False(board.DoLoadLabel(File.OpenRead(path)));
+                Assert.False(board.DoLoadObj());
+            }
+            Assert.False(Foreign.Made);
+            Assert.Equal(2, messages.Count);
+            Assert.IsType<CsEleRect>(Assert.Single(board.sPaintBoard.SList));
+            File.Delete(path);
         }
 
         [Fact]
@@ -126,6 +177,16 @@ namespace TelmeNex.Tests
             Assert.Single(list);
             board.DoUndo();
             Assert.Equal(2, list.Count);
+
+            // The same through the board's keys.
+            board.Drag(30, 25, 30, 25);
+            board.Key(Keys.C | Keys.Control, true);
+            board.Key(Keys.V | Keys.Control, true);
+            Assert.Equal(3, list.Count);
+            board.Key(Keys.X | Keys.Control, true);
+            Assert.Equal(2, list.Count);
+            board.Key(Keys.Z | Keys.Control, true);
+            Assert.Equal(3, list.Count);
         }
 
         [Fact]
@@ -221,6 +282,24 @@ namespace TelmeNex.Tests
             // About the left-bottom corner the turned image covers the canvas's lower left; about the right-top one, its top.
             Assert.Equal(255, r.GetPixel(2, 17).A);
             Assert.Equal(0, r.GetPixel(7, 2).A);
+        }
+
+        [Fact]
+        public void RulerTicksFollowTheScrollOffset()
+        {
+            Form host = new Form();
+            UCtrl.VBar bar = new UCtrl.VBar();
+            bar.Size = new Size(30, 200);
+            host.Controls.Add(bar);
+            host.Show();
+            bar.deltaYChange(35);
+            Application.DoEvents();
+            Bitmap shot = new Bitmap(bar.ClientSize.Width, 100);
+            using (Graphics g = Graphics.FromImage(shot))
+                g.CopyFromScreen(bar.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+            host.Dispose();
+            // The numbered tick is at 35; the 10 unit ticks run through it, at 25, 35 and 45, not 40.
+            Assert.Equal(new[] { 0, 0, 255, 0 }, new[] { 25, 35, 40, 45 }.Select(y => (int)shot.GetPixel(shot.Width - 2, y).R));
         }
 
         [Fact]

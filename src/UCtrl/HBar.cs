@@ -71,7 +71,7 @@ namespace TelmeNex.UCtrl
             //10毫米刻度值
             if (_pixcelPerCmm * 10 > 2)
             {
-                for (float i = 15; i < this.Width; i = i + _pixcelPerCmm * 10)
+                for (float i = 15 + (int)(deltaX * _pixcelPerCmm) % (_pixcelPerCmm * 10); i < this.Width; i = i + _pixcelPerCmm * 10)
                 {
                     g1.DrawLine(p, i, this.Height / 2, i, this.Height);
                 }
@@ -80,7 +80,7 @@ namespace TelmeNex.UCtrl
             //50毫米刻度值
             if (_pixcelPerCmm * 50 > 2)
             {
-                for (float i = 15; i < this.Width; i = i + _pixcelPerCmm * 50)
+                for (float i = 15 + (int)(deltaX * _pixcelPerCmm) % (_pixcelPerCmm * 50); i < this.Width; i = i + _pixcelPerCmm * 50)
                 {
                     g1.DrawLine(p, i, this.Height / 4, i, this.Height);
                 }
@@ -89,14 +89,15 @@ namespace TelmeNex.UCtrl
             //100毫米刻度值
             if (_pixcelPerCmm * 100 > 2)
             {
-                // Only the numbered marks shift by deltaX, cast to whole pixels; deltaX -20 at
-                // scale 2.5 starts them at -35.
+                // The numbered marks shift by deltaX, cast to whole pixels; deltaX -20 at scale
+                // 2.5 starts them at -35. The 10 and 50 unit marks shift with them.
                 for (float i = 15 + (int)(deltaX * _pixcelPerCmm); i < this.Width; i = i + _pixcelPerCmm * 100)
                 {
                     g1.DrawLine(p1, i, 1, i, this.Height);
                     string str = count.ToString();
                     Brush brush = new SolidBrush(Color.Black);
                     g1.DrawString(str, this.Font, brush, new PointF(i, 0));
+                    brush.Dispose();
                     // Labels count from 0 at the first mark drawn, even one left of the visible
                     // area.
                     count++;
@@ -109,6 +110,7 @@ namespace TelmeNex.UCtrl
             p.Dispose();
             p1.Dispose();
             g.Dispose();
+            bmp.Dispose();
         }
 
         private void HBar_Paint(object sender, PaintEventArgs e)

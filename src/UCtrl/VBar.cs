@@ -70,7 +70,7 @@ namespace TelmeNex.UCtrl
             // negative scale from looping forever.
             if (_pixcelPerCmm * 10 > 2)
             {
-                for (float i = 0; i < this.Height; i += _pixcelPerCmm * 10)
+                for (float i = (int)(deltaY * _pixcelPerCmm) % (_pixcelPerCmm * 10); i < this.Height; i += _pixcelPerCmm * 10)
                 {
                     bg.DrawLine(pn1, this.Width / 2, i, this.Width, i);
                 }
@@ -78,7 +78,7 @@ namespace TelmeNex.UCtrl
 
             if (_pixcelPerCmm * 50 > 2)
             {
-                for (float i = 0; i < this.Height; i += _pixcelPerCmm * 50)
+                for (float i = (int)(deltaY * _pixcelPerCmm) % (_pixcelPerCmm * 50); i < this.Height; i += _pixcelPerCmm * 50)
                 {
                     bg.DrawLine(pn1, this.Width / 4, i, this.Width, i);
                 }
@@ -86,8 +86,8 @@ namespace TelmeNex.UCtrl
 
             if (_pixcelPerCmm * 100 > 2)
             {
-                // Only the numbered ticks move with the scroll offset, which is scaled and
-                // truncated to whole pixels. The 10 and 50 unit ticks always start at the top.
+                // The numbered ticks start at the scroll offset, scaled and truncated to whole
+                // pixels; the 10 and 50 unit ticks start from the same offset, so all line up.
                 for (float i = (int)(deltaY * _pixcelPerCmm); i < this.Height; i += _pixcelPerCmm * 100)
                 {
                     bg.DrawLine(pn2, 1, i, this.Width, i);
