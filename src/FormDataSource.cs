@@ -70,9 +70,8 @@ namespace TelmeNex
                 {
                     return;
                 }
-                // GetExtension keeps the leading dot, and the comparisons below are exact and
-                // case-sensitive, so "Data.XLS" matches no branch.
-                extension = Path.GetExtension(op.FileName);
+                // GetExtension keeps the leading dot; lower case lets "Data.XLS" match ".xls".
+                extension = Path.GetExtension(op.FileName).ToLowerInvariant();
                 int i;
                 if (extension == ".xls")
                 {
@@ -80,6 +79,12 @@ namespace TelmeNex
                     // since both build their connection string from it.
                     apppath = op.FileName;
                     strFilePath = op.FileName;
+                    // An unreadable workbook or a missing provider gives no sheet names.
+                    if (GetExcelSheetNames() == null)
+                    {
+                        MessageBox.Show("请正确选择数据库!");
+                        return;
+                    }
 
                     // Each call to GetExcelSheetNames opens the workbook again, which happens
                     // twice per pass here.
@@ -98,6 +103,8 @@ namespace TelmeNex
                 else if (extension == ".accdb")
                 {
                     strFilePath = op.FileName;
+                    if (GetShemaTableName(strFilePath) == null)//已提示错误
+                        return;
 
                     for (i = 0; i < GetShemaTableName(strFilePath).Length; i++)
                     {
@@ -111,6 +118,8 @@ namespace TelmeNex
                 else if (extension == ".mdb")
                 {
                     strFilePath = op.FileName;
+                    if (GetShemaTableName1(strFilePath) == null)//已提示错误
+                        return;
 
                     for (i = 0; i < GetShemaTableName1(strFilePath).Length; i++)
                     {
@@ -170,7 +179,7 @@ namespace TelmeNex
 
         /// <summary>
         /// Returns table names from the OLE DB schema, or null after showing the error when the
-        /// provider raises OleDbException.
+        /// provider is missing (InvalidOperationException) or raises OleDbException.
         /// </summary>
         public String[] GetShemaTableName1(String strFilePath)
         {
@@ -192,7 +201,7 @@ namespace TelmeNex
                 }
                 return tableNames;
             }
-            catch (OleDbException e)
+            catch (Exception e)
             {
                 MessageBox.Show("指定的限制集无效:\n" + e.Message);
                 return null;
@@ -236,7 +245,7 @@ namespace TelmeNex
                 }
             return tableNames;
             }
-            catch (OleDbException e)
+            catch (Exception e)
             {
                 MessageBox.Show("指定的限制集无效:\n" + e.Message);
                 return null;

@@ -95,6 +95,19 @@ namespace TelmeNex.Tests
             Assert.Equal(new[] { "名称", "数量" }, board.sPaintBoard.SegName);
         }
 
+        [Fact]
+        public void UnreadableFilesShowAMessageAndLoadNothing()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "telmenex-bad.xls"), mdb = Path.ChangeExtension(xls, ".mdb");
+            File.WriteAllText(xls, "not a workbook");
+            File.WriteAllText(mdb, "not a database");
+            TestBoard board = new TestBoard();
+            List<string> messages = Connect(board, "Cancel", xls, mdb);
+            Assert.Equal("请正确选择数据库!", messages[0]);
+            Assert.StartsWith("指定的限制集无效:\n", messages[1]);
+            Assert.Equal(2, messages.Count);
+        }
+
         [Theory]
         [InlineData(true, "Microsoft.Jet.OLEDB.4.0")]
         [InlineData(false, "Microsoft.ACE.OLEDB.12.0")]
