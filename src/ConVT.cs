@@ -209,15 +209,19 @@ namespace TelmeNex
                 float temp = 0f;
                 height = align_size.Height;
                 ItemWidthMove /= strword.Length - 1;
-                // Measures the wrapped height. On overflow a line of 0.8 × text height is added
-                // and i is stepped back so the same character starts the next line.
+                // Measures the wrapped height with the same advance and line pitch as the drawing
+                // below. On overflow a line of 4/5 of the height of a CJK sample glyph is added and
+                // i is stepped back so the same character starts the next line; a character wider
+                // than a whole line ends it, as it ends drawing.
                 for (int i = 0; i < strword.Length; i++)
                 {
                     size = g1.MeasureString(wordDZ[i].ToString(), Myfont);
-                    temp += size.Width + ItemWidthMove;
+                    temp += size.Width + abc.WordSpcace * zoom + ItemWidthMove;
                     if (temp > width)
                     {
-                        height += align_size.Height * 0.8f;
+                        if (size.Width + abc.WordSpcace * zoom + ItemWidthMove > width)
+                            break;
+                        height += g1.MeasureString("中", Myfont).Height * 4 / 5f;
                         temp = 0;
                         i -= 1;
                     }

@@ -241,10 +241,10 @@ namespace TelmeNex
                 {
                     // While the box is being resized with no rotation, the font follows the new
                     // height. The integer division floors first, so a height of 125 gives size 12,
-                    // not 13.
+                    // not 13; below 10 the size stays 1.
                     if (RotationAngle == 0 && OldAngle == 0)
                     {
-                        EFont = new Font(EFont.Name, (int)((Height / 10 + 0.5)), EFont.Style);
+                        EFont = new Font(EFont.Name, Math.Max((int)((Height / 10 + 0.5)), 1), EFont.Style);
                         // When dragging the top edge, the bottom stays fixed and the top moves. If
                         // the top would go above 0, it is clamped and the box is rebuilt downward
                         // from 0.
@@ -375,8 +375,12 @@ namespace TelmeNex
             }
             else RotaScale = 1f;
 
+            if (filled)
+            {
+                g.FillRectangle(Brh, ((float)(Start_X + dx)) * zoom, ((float)(Start_Y + dy)) * zoom, ((float)Width) * zoom, ((float)Height) * zoom);
+            }
             // The image is placed at the zoomed top-left corner without scaling, since it was
-            // rendered at the zoom already.
+            // rendered at the zoom already, and over the fill.
             g.DrawImageUnscaled(this.fordraw, (int)((float)(this.Start_X + dx) * zoom), (int)((float)(this.Start_Y + dy) * zoom));
             if (IsMultiLine)
             {
@@ -412,10 +416,6 @@ namespace TelmeNex
                 // zoomed pixels and rounded.
                 End_X = Start_X + (int)(fordraw.Width / zoom + 0.5);
                 End_X_Op = End_X;
-            }
-            if (filled)
-            {
-                g.FillRectangle(Brh, ((float)(Start_X + dx)) * zoom, ((float)(Start_Y + dy)) * zoom, ((float)Width) * zoom, ((float)Height) * zoom);
             }
             // A selected element always gets a border, in semi-transparent red, even when
             // showBorder is off.

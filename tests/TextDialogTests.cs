@@ -246,5 +246,83 @@ namespace TelmeNex.Tests
                         top[2 * x / b.Width] = Math.Min(top[2 * x / b.Width], y);
             Assert.Equal(top[0], top[1]);
         }
+
+        [Fact]
+        public void FilledTextIsDrawnOverItsFill()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "HH";
+                Dialogs.Click(f, "OK");
+            });
+            board.FillColor(Color.Yellow);
+            board.sPaintBoard.ClearSelecectFlag();
+            board.DoReFresh(true);
+            CsEleText t = (CsEleText)board.sPaintBoard.SList[0];
+            int yellow = 0, dark = 0;
+            for (int x = 20; x < 20 + t.Width / 2; x++)
+                for (int y = 20; y < 20 + t.Height / 2; y++)
+                {
+                    Color c = board.WinGridBmp.GetPixel(x, y);
+                    if (c.R > 200 && c.G > 200 && c.B < 80) yellow++;
+                    if (c.R < 80 && c.G < 80 && c.B < 80) dark++;
+                }
+            Assert.True(yellow > 0 && dark > 0, yellow + " yellow, " + dark + " dark");
+        }
+
+        [Fact]
+        public void MultiLineTextWithSpacingDrawsEveryLine()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "HHHHHHHHHHHHHHHH";
+                Dialogs.Find<CheckBox>(f, "chkMultiLine").Checked = true;
+                Dialogs.Find<NumericUpDown>(f, "nudWordSpace").Value = 40;
+                Dialogs.Click(f, "OK");
+            });
+            board.DoReFresh(true);
+            // The letters drawn: ink runs across each row of lines, the letters kept apart by the spacing.
+            Bitmap b = ((CsEleText)board.sPaintBoard.SList[0]).fordraw;
+            int letters = 0;
+            for (int y = 0; y < b.Height; y++)
+            {
+                bool[] ink = new bool[b.Width + 1];
+                bool any = false;
+                int top = y;
+                for (; y < b.Height; y++)
+                {
+                    bool row = false;
+                    for (int x = 0; x < b.Width; x++)
+                        if (b.GetPixel(x, y).A > 128)
+                            row = ink[x] = true;
+                    if (!row) break;
+                    any = true;
+                }
+                if (any)
+                    for (int x = 0; x < b.Width; x++)
+                        if (ink[x] && !ink[x + 1]) letters++;
+            }
+            Assert.Equal(16, letters);
+        }
+
+        [Fact]
+        public void TextSqueezedInAGroupKeepsTheSmallestFont()
+        {
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f => Dialogs.Click(f, "OK"));
+            CsEleText t = (CsEleText)board.sPaintBoard.SList[0];
+            board.DoReFresh(true);
+            // Pointed at its lower edge, the text takes its font from its box from then on.
+            board.Mouse("move", (t.Start_X + t.End_X) / 4, t.End_Y / 2, MouseButtons.None);
+            board.Draw(OnPaintOption.Rect, 20, 300, 120, 340);
+            board.selectall();
+            board.DoGroupSelect();
+            CsEleBase group = (CsEleBase)board.sPaintBoard.SList[0];
+            board.Drag(group.End_X / 2, group.End_Y / 2, group.End_X / 2, 25);
+            board.DoReFresh(true);
+            Assert.Equal(new[] { 10, 1 }, new[] { group.Height, (int)t.EFont.Size });
+        }
     }
 }
