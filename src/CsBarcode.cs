@@ -130,6 +130,7 @@ namespace TelmeNex
             curBarCode.yScale = this.yScale;
             curBarCode.nEccLevel = this.nEccLevel;
             curBarCode.nScale = this.nScale;
+            curBarCode.RotateBase = this.RotateBase;
             // OldAngle is copied so the copy's first nHeight read does not swap its box again.
             curBarCode.OldAngle = this.OldAngle;
             return curBarCode;
@@ -159,6 +160,7 @@ namespace TelmeNex
             this.yScale = ((CsBarcode)ele).yScale;
             this.nEccLevel = ((CsBarcode)ele).nEccLevel;
             this.nScale = ((CsBarcode)ele).nScale;
+            this.RotateBase = ((CsBarcode)ele).RotateBase;
             this.OldAngle = ((CsBarcode)ele).OldAngle;
         }
 

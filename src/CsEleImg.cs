@@ -60,9 +60,12 @@ namespace TelmeNex
 
         public override CsEleBase CopyElementFromCurrent()
         {
-            // The copy is built fresh, so its _Op coordinates and RotateBase come from the
-            // constructor, not from this element.
+            // The copy takes the standard properties, the rotation among them, but its _Op
+            // coordinates are its own box, as the constructor sets them.
             CsEleImg temp = new CsEleImg(Start_X, Start_Y, End_X, End_Y);
+            CopyStandardProperty(this, temp);
+            temp.EndModify();
+            temp.RotateBase = RotateBase;
             temp.img = img;
             temp.IsTrasparent = IsTrasparent;
             temp.nMirrorType = nMirrorType;
@@ -86,6 +89,7 @@ namespace TelmeNex
             Is_AutoCrop = ((CsEleImg)ele).Is_AutoCrop;
             WHOriginalScale = ((CsEleImg)ele).WHOriginalScale;
             imgType = ((CsEleImg)ele).imgType;
+            RotateBase = ((CsEleImg)ele).RotateBase;
         }
 
         /// <summary>

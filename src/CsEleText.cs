@@ -133,6 +133,7 @@ namespace TelmeNex
             temp.IsMultiLine = IsMultiLine;
             temp.RotaScale = RotaScale;
             temp.MirrorType = MirrorType;
+            temp.RotateBase = RotateBase;
             temp.fordraw = fordraw;
             temp.BackColor = BackColor;
             // The _Op coordinates are reset to the copy's current box, so the copy starts with no
@@ -153,6 +154,7 @@ namespace TelmeNex
             IsMultiLine = ((CsEleText)ele).IsMultiLine;
             RotaScale = ((CsEleText)ele).RotaScale;
             MirrorType = ((CsEleText)ele).MirrorType;
+            RotateBase = ((CsEleText)ele).RotateBase;
             fordraw = ((CsEleText)ele).fordraw;
             BackColor = ((CsEleText)ele).BackColor;
             // The _Op coordinates take the source's current corners, not the source's own _Op

@@ -131,5 +131,36 @@ namespace TelmeNex.Tests
             });
             Assert.Empty(board.sPaintBoard.SList);
         }
+
+        /// <summary>A text and a picture turned in their dialogs keep the turn when pasted, and the picture when its move is undone.</summary>
+        [Fact]
+        public void PasteAndUndoKeepTheTurn()
+        {
+            string red = MakeJpg("eledlg_red.jpg", 40, 80, Color.Red);
+            TestBoard board = new TestBoard();
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 20, 20, 120, 80), f =>
+            {
+                Dialogs.Find<ComboBox>(f, "cbRotateBase").SelectedItem = "左下";
+                Dialogs.Click(f, "OK");
+            });
+            Dialogs.Drive<FormPicturePro>(() => board.Draw(OnPaintOption.ImgBox, 150, 20, 250, 120), f =>
+            {
+                OpenPicture(f, red);
+                Dialogs.Find<NumericUpDown>(f, "rotationAngleBox").Value = 90;
+                Dialogs.Find<ComboBox>(f, "rotateBaseBox").SelectedItem = "右上";
+                Dialogs.Find<CheckBox>(f, "showBorderBox").Checked = true;
+                Dialogs.Click(f, "OK");
+            });
+            board.Drag(200, 70, 210, 80);
+            board.DoUndo();
+            board.selectall();
+            board.DoCopySelected();
+            board.DoPasteSelected();
+
+            CsEleImg img = (CsEleImg)board.sPaintBoard.SList[1], pasted = (CsEleImg)board.sPaintBoard.SList[3];
+            Assert.Equal(RotateType.LeftDown, ((CsEleText)board.sPaintBoard.SList[2]).RotateBase);
+            Assert.Equal(new object[] { 90, RotateType.RightUp, true }, new object[] { img.RotationAngle, img.RotateBase, img.showBorder });
+            Assert.Equal(new object[] { 90, RotateType.RightUp, true }, new object[] { pasted.RotationAngle, pasted.RotateBase, pasted.showBorder });
+        }
     }
 }
