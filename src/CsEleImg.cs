@@ -282,19 +282,23 @@ namespace TelmeNex
                 }
             }
             // When img is null, none of the branches above run and T_img keeps whatever it held
-            // from the last draw.
-            switch (nMirrorType)
+            // from the last draw; before the first picture it holds none, and only the border is
+            // drawn.
+            if (T_img != null)
             {
-                case Imagetype.None: 
-                    // With no mirroring, F_img and T_img refer to the same Bitmap.
-                    F_img = T_img;
-                    break;
-                case Imagetype.Horizen:
-                    F_img = (Bitmap)ImageProvider.Mirror(T_img, MirrorType.Hori);
-                    break;
-                case Imagetype.Vertical:
-                    F_img = (Bitmap)ImageProvider.Mirror(T_img, MirrorType.Vert);
-                    break;
+                switch (nMirrorType)
+                {
+                    case Imagetype.None: 
+                        // With no mirroring, F_img and T_img refer to the same Bitmap.
+                        F_img = T_img;
+                        break;
+                    case Imagetype.Horizen:
+                        F_img = (Bitmap)ImageProvider.Mirror(T_img, MirrorType.Hori);
+                        break;
+                    case Imagetype.Vertical:
+                        F_img = (Bitmap)ImageProvider.Mirror(T_img, MirrorType.Vert);
+                        break;
+                }
             }
             if (showBorder)//显示边框
             {
@@ -305,12 +309,20 @@ namespace TelmeNex
             }
             p.Dispose();
             
-            // Rotation comes after mirroring, around the point chosen by RotateBase. The rotated
-            // image can be larger than the box.
-            T_img = (Bitmap)ConVT.Rotate(F_img, this.RotationAngle, RotateBase);
-            T_img.SetResolution(g.DpiX, g.DpiY);
-            // The image is drawn at its own pixel size, since it was already scaled by the zoom.
-            g.DrawImage(T_img, (float)((Start_X + dx) * zoom), (float)((Start_Y + dy) * zoom),(float)(T_img.Width),(float)(T_img.Height));
+            if (T_img != null)
+            {
+                // Rotation comes after mirroring, around the point chosen by RotateBase. The
+                // rotated image can be larger than the box. The images it was made from are
+                // released, and F_img is left empty until the next draw.
+                Bitmap unrotated = T_img;
+                T_img = (Bitmap)ConVT.Rotate(F_img, this.RotationAngle, RotateBase);
+                if (F_img != unrotated) F_img.Dispose();
+                unrotated.Dispose();
+                F_img = null;
+                T_img.SetResolution(g.DpiX, g.DpiY);
+                // The image is drawn at its own pixel size, since it was already scaled by the zoom.
+                g.DrawImage(T_img, (float)((Start_X + dx) * zoom), (float)((Start_Y + dy) * zoom),(float)(T_img.Width),(float)(T_img.Height));
+            }
             if (IsSelected) base.DrawElement(g, dx, dy, zoom, P_DPI);
         }
     }

@@ -162,5 +162,20 @@ namespace TelmeNex.Tests
             Assert.Equal(new object[] { 90, RotateType.RightUp, true }, new object[] { img.RotationAngle, img.RotateBase, img.showBorder });
             Assert.Equal(new object[] { 90, RotateType.RightUp, true }, new object[] { pasted.RotationAngle, pasted.RotateBase, pasted.showBorder });
         }
+
+        [Fact]
+        public void PictureBoxDrawnBeforeItsPictureShowsItsBorder()
+        {
+            CsEleImg img = new CsEleImg(20, 20, 120, 120);
+            img.IsSelected = false;
+            img.showBorder = true;
+            Bitmap canvas = new Bitmap(200, 200);
+            using (Graphics g = Graphics.FromImage(canvas))
+            {
+                g.Clear(Color.White);
+                img.DrawElement(g, 0, 0, 1, 96);
+            }
+            Assert.True(canvas.GetPixel(20, 70).R < 100);
+        }
     }
 }
