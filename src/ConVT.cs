@@ -74,6 +74,7 @@ namespace TelmeNex
             else
             {
                 brush = new SolidBrush(Color.White);
+                rt.Dispose();
             }
             //计算文字起始位置
             for (int i = 0; i < strword.Length; i++)
@@ -159,6 +160,11 @@ namespace TelmeNex
 
                         }
                     }
+                    g.Dispose();
+                    TransPath.Dispose();
+                    brushTran.Dispose();
+                    brush.Dispose();
+                    Myfont.Dispose();
                     return bitmap;
                 }
                 else
@@ -166,7 +172,7 @@ namespace TelmeNex
                     // With no extra spacing the string is drawn in one call at its measured width.
                     align_size = g1.MeasureString(strword, Myfont);
                     ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
-                    abc.End_X = abc.Start_X + (int)(ItemWidth / zoom);
+                    abc.End_X = abc.Start_X + (int)(align_size.Width / zoom);
                     Bitmap bitmap = new Bitmap(Math.Max((int)align_size.Width, 1),
 
                         (int)(abc.EFont.Size * 10 * zoom));
@@ -188,6 +194,11 @@ namespace TelmeNex
                     g.FillPath(brushTran, TransPath);
                     g.DrawString(strword.ToString(), Myfont, brush, 0,
                         (int)ItemHeightMove);
+                    g.Dispose();
+                    TransPath.Dispose();
+                    brushTran.Dispose();
+                    brush.Dispose();
+                    Myfont.Dispose();
                     return bitmap;
                 }
 
@@ -296,6 +307,11 @@ namespace TelmeNex
                         }
                     }
                 }
+                g.Dispose();
+                TransPath.Dispose();
+                brushTran.Dispose();
+                brush.Dispose();
+                Myfont.Dispose();
                 return bitmap;
             }
         }

@@ -180,6 +180,7 @@ namespace TelmeNex
                 barProDlg.tabControl1.SelectedIndex = 3;
             }
             barProDlg.ShowDialog();
+            barProDlg.Dispose();
             // The undo snapshot is taken after the dialog closes, so it holds the edited settings.
             this.BackupElementForUndo();
 
@@ -245,6 +246,7 @@ namespace TelmeNex
                  g2.DrawImage(TmpImg, 0, 0, tmpimgScaled.Width, tmpimgScaled.Height);
 
 
+                 BarCodeImg.Dispose();
                  BarCodeImg = null;
                  // A clone is kept so the scaled bitmap and its Graphics can be disposed straight
                  // after.
@@ -260,6 +262,7 @@ namespace TelmeNex
             if (BarCodeImg != null)
             {
                 //显示镜像
+                Bitmap shown = BarCodeImg;
                 if (this.nMirrorType == Imagetype.Horizen)
                 {
                     BarCodeImg = (Bitmap)ImageProvider.Mirror(BarCodeImg, MirrorType.Hori);
@@ -272,6 +275,7 @@ namespace TelmeNex
                 {
                     BarCodeImg = (Bitmap)ImageProvider.Mirror(BarCodeImg, MirrorType.Vert);
                 }
+                if (shown != BarCodeImg) shown.Dispose();
 
                 if (this.IsSelected)
                 {
@@ -298,7 +302,9 @@ namespace TelmeNex
                      RotationAngle =270;
                 }
 
+                shown = BarCodeImg;
                 BarCodeImg = (Bitmap)ConVT.Rotate(BarCodeImg, RotationAngle, this.RotateBase);
+                shown.Dispose();
                 //转换后坐标改变
                 if (this.nBType == BType.DATAMATRIX || this.nBType == BType.PDF417 || this.nBType == BType.QRCODE)
                 {

@@ -190,6 +190,7 @@ namespace TelmeNex
                 g.DrawRectangle(p1, (End_X + dx) * zoom - 2, ((Start_Y + End_Y) / 2 + dy) * zoom - 2, 4, 4);
             }
             p.Dispose();
+            p1.Dispose();
         }
         public virtual void BackupElementForUndo(GraphicsPath gp, int dx, int dy, float zoom)
         {
@@ -315,8 +316,8 @@ namespace TelmeNex
                 float d2 = GetDistance(End_X, End_Y, Start_X, Start_Y) * 1.0f;
                 // A point lies on the segment when its distances to the two endpoints add up to
                 // the segment length. The tolerance is relative: on a segment 1000 long, a sum up
-                // to 1000.5 still counts as a hit.
-                return Math.Abs(d1 - d2) / Math.Abs(d2) <= 0.0005;
+                // to 1000.5 still counts as a hit, and a line of no length is hit on its point.
+                return Math.Abs(d1 - d2) <= 0.0005 * Math.Abs(d2);
             }
             // Min and Abs make the test independent of which corner is Start. Rectangle.Contains
             // excludes the right and bottom edges.

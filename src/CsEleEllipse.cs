@@ -120,6 +120,7 @@ namespace TelmeNex
                 g.DrawPath(myPen, gp);
             }
             gp.Dispose();
+            matrix.Dispose();
             myPen.Dispose();
             // GetBrush may return null, so it is disposed only when present.
             if (bs != null)

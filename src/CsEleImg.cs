@@ -150,12 +150,14 @@ namespace TelmeNex
             {
                 // Returns only the chosen path. Any exception from the dialog returns null, the
                 // same as a cancel.
-                OpenFileDialog F_IMG = new OpenFileDialog();
-                F_IMG.Title = "添加图片";
-                F_IMG.Filter = "jpg files (*.jpg)|*.jpg|bmp files (*.bmp)|*.bmp|All files (*.*)|*.*";
-                if (F_IMG.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog F_IMG = new OpenFileDialog())
                 {
-                    return F_IMG.FileName;
+                    F_IMG.Title = "添加图片";
+                    F_IMG.Filter = "jpg files (*.jpg)|*.jpg|bmp files (*.bmp)|*.bmp|All files (*.*)|*.*";
+                    if (F_IMG.ShowDialog() == DialogResult.OK)
+                    {
+                        return F_IMG.FileName;
+                    }
                 }
             }
             catch

@@ -232,8 +232,11 @@ namespace TelmeNex
                         // rotation grows the height. RotaScale is that growth factor.
                         this.fordraw = ConVT.GetWordImage(g, 0, 0, zoom, this);
                         int x = this.fordraw.Height;
+                        Bitmap unrotated = fordraw;
                         fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
+                        unrotated.Dispose();
                         this.RotaScale = ((float)this.fordraw.Height) / ((float)x);
+                        fordraw.Dispose();
                         End_Y = Start_Y + (int)(((int)(((float)EFont.Size) * 10f + 0.5)) * this.RotaScale + 0.5f);
                         End_Y_Op = End_Y;
                     }
@@ -304,8 +307,11 @@ namespace TelmeNex
                             // re-rendered and rotated to measure the new ratio before resizing.
                             this.fordraw = ConVT.GetWordImage(g, 0, 0, zoom, this);
                             int oheight = this.fordraw.Height;
+                            Bitmap unrotated = fordraw;
                             fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
+                            unrotated.Dispose();
                             this.RotaScale = ((float)this.fordraw.Height) / ((float)oheight);
+                            fordraw.Dispose();
 
                             if (UP)
                             {
@@ -341,6 +347,7 @@ namespace TelmeNex
                     Bitmap temp1 = new Bitmap(fordraw.Width, fordraw.Height);
                     Graphics tem1 = Graphics.FromImage(temp1);
                     tem1.DrawImage(test, 0, 0, temp1.Width, temp1.Height);
+                    fordraw.Dispose();
                     fordraw = null;
                     fordraw = (Bitmap)temp1.Clone();
                     temp1.Dispose();
@@ -353,6 +360,7 @@ namespace TelmeNex
             fordraw.SetResolution(g.DpiX, g.DpiY);
             // Mirroring is applied before rotation, so the mirror axis follows the text, not the
             // rotated frame.
+            Bitmap drawn = fordraw;
             if (MirrorType == Imagetype.Horizen)
             {
                 fordraw = (Bitmap)ImageProvider.Mirror(fordraw, TelmeNex.MirrorType.Hori);
@@ -361,12 +369,15 @@ namespace TelmeNex
             {
                 fordraw = (Bitmap)ImageProvider.Mirror(fordraw, TelmeNex.MirrorType.Vert);
             };
+            if (drawn != fordraw) drawn.Dispose();
 
             //记录旋转前的高度，用于判断原始大小是否变化
             if (RotationAngle != 0)
             {
                 int oh = fordraw.Height;
+                Bitmap unrotated = fordraw;
                 fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
+                unrotated.Dispose();
                 // RotaScale is measured again only when the angle changed. Otherwise the value
                 // from the sizing pass is kept.
                 if (RotationAngle != OldAngle)

@@ -93,6 +93,7 @@ namespace TelmeNex
 
                 e.Graphics.FillRectangle(drawBrush, ret);
                 e.Graphics.DrawRectangle(Pens.Black, ret);
+                drawBrush.Dispose();
             }
         }
 	}
