@@ -74,6 +74,7 @@ namespace TelmeNex
             else
             {
                 brush = new SolidBrush(Color.White);
+                rt.Dispose();
             }
             //计算文字起始位置
             for (int i = 0; i < strword.Length; i++)
@@ -159,6 +160,11 @@ namespace TelmeNex
 
                         }
                     }
+                    g.Dispose();
+                    TransPath.Dispose();
+                    brushTran.Dispose();
+                    brush.Dispose();
+                    Myfont.Dispose();
                     return bitmap;
                 }
                 else
@@ -166,7 +172,7 @@ namespace TelmeNex
                     // With no extra spacing the string is drawn in one call at its measured width.
                     align_size = g1.MeasureString(strword, Myfont);
                     ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
-                    abc.End_X = abc.Start_X + (int)(ItemWidth / zoom);
+                    abc.End_X = abc.Start_X + (int)(align_size.Width / zoom);
                     Bitmap bitmap = new Bitmap(Math.Max((int)align_size.Width, 1),
 
                         (int)(abc.EFont.Size * 10 * zoom));
@@ -188,6 +194,11 @@ namespace TelmeNex
                     g.FillPath(brushTran, TransPath);
                     g.DrawString(strword.ToString(), Myfont, brush, 0,
                         (int)ItemHeightMove);
+                    g.Dispose();
+                    TransPath.Dispose();
+                    brushTran.Dispose();
+                    brush.Dispose();
+                    Myfont.Dispose();
                     return bitmap;
                 }
 
@@ -209,15 +220,19 @@ namespace TelmeNex
                 float temp = 0f;
                 height = align_size.Height;
                 ItemWidthMove /= strword.Length - 1;
-                // Measures the wrapped height. On overflow a line of 0.8 × text height is added
-                // and i is stepped back so the same character starts the next line.
+                // Measures the wrapped height with the same advance and line pitch as the drawing
+                // below. On overflow a line of 4/5 of the height of a CJK sample glyph is added and
+                // i is stepped back so the same character starts the next line; a character wider
+                // than a whole line ends it, as it ends drawing.
                 for (int i = 0; i < strword.Length; i++)
                 {
                     size = g1.MeasureString(wordDZ[i].ToString(), Myfont);
-                    temp += size.Width + ItemWidthMove;
+                    temp += size.Width + abc.WordSpcace * zoom + ItemWidthMove;
                     if (temp > width)
                     {
-                        height += align_size.Height * 0.8f;
+                        if (size.Width + abc.WordSpcace * zoom + ItemWidthMove > width)
+                            break;
+                        height += g1.MeasureString("中", Myfont).Height * 4 / 5f;
                         temp = 0;
                         i -= 1;
                     }
@@ -292,6 +307,11 @@ namespace TelmeNex
                         }
                     }
                 }
+                g.Dispose();
+                TransPath.Dispose();
+                brushTran.Dispose();
+                brush.Dispose();
+                Myfont.Dispose();
                 return bitmap;
             }
         }

@@ -130,6 +130,7 @@ namespace TelmeNex
             curBarCode.yScale = this.yScale;
             curBarCode.nEccLevel = this.nEccLevel;
             curBarCode.nScale = this.nScale;
+            curBarCode.RotateBase = this.RotateBase;
             // OldAngle is copied so the copy's first nHeight read does not swap its box again.
             curBarCode.OldAngle = this.OldAngle;
             return curBarCode;
@@ -159,6 +160,7 @@ namespace TelmeNex
             this.yScale = ((CsBarcode)ele).yScale;
             this.nEccLevel = ((CsBarcode)ele).nEccLevel;
             this.nScale = ((CsBarcode)ele).nScale;
+            this.RotateBase = ((CsBarcode)ele).RotateBase;
             this.OldAngle = ((CsBarcode)ele).OldAngle;
         }
 
@@ -178,6 +180,7 @@ namespace TelmeNex
                 barProDlg.tabControl1.SelectedIndex = 3;
             }
             barProDlg.ShowDialog();
+            barProDlg.Dispose();
             // The undo snapshot is taken after the dialog closes, so it holds the edited settings.
             this.BackupElementForUndo();
 
@@ -243,6 +246,7 @@ namespace TelmeNex
                  g2.DrawImage(TmpImg, 0, 0, tmpimgScaled.Width, tmpimgScaled.Height);
 
 
+                 BarCodeImg.Dispose();
                  BarCodeImg = null;
                  // A clone is kept so the scaled bitmap and its Graphics can be disposed straight
                  // after.
@@ -258,6 +262,7 @@ namespace TelmeNex
             if (BarCodeImg != null)
             {
                 //显示镜像
+                Bitmap shown = BarCodeImg;
                 if (this.nMirrorType == Imagetype.Horizen)
                 {
                     BarCodeImg = (Bitmap)ImageProvider.Mirror(BarCodeImg, MirrorType.Hori);
@@ -270,6 +275,7 @@ namespace TelmeNex
                 {
                     BarCodeImg = (Bitmap)ImageProvider.Mirror(BarCodeImg, MirrorType.Vert);
                 }
+                if (shown != BarCodeImg) shown.Dispose();
 
                 if (this.IsSelected)
                 {
@@ -296,7 +302,9 @@ namespace TelmeNex
                      RotationAngle =270;
                 }
 
+                shown = BarCodeImg;
                 BarCodeImg = (Bitmap)ConVT.Rotate(BarCodeImg, RotationAngle, this.RotateBase);
+                shown.Dispose();
                 //转换后坐标改变
                 if (this.nBType == BType.DATAMATRIX || this.nBType == BType.PDF417 || this.nBType == BType.QRCODE)
                 {

@@ -133,6 +133,7 @@ namespace TelmeNex
             temp.IsMultiLine = IsMultiLine;
             temp.RotaScale = RotaScale;
             temp.MirrorType = MirrorType;
+            temp.RotateBase = RotateBase;
             temp.fordraw = fordraw;
             temp.BackColor = BackColor;
             // The _Op coordinates are reset to the copy's current box, so the copy starts with no
@@ -153,6 +154,7 @@ namespace TelmeNex
             IsMultiLine = ((CsEleText)ele).IsMultiLine;
             RotaScale = ((CsEleText)ele).RotaScale;
             MirrorType = ((CsEleText)ele).MirrorType;
+            RotateBase = ((CsEleText)ele).RotateBase;
             fordraw = ((CsEleText)ele).fordraw;
             BackColor = ((CsEleText)ele).BackColor;
             // The _Op coordinates take the source's current corners, not the source's own _Op
@@ -230,8 +232,11 @@ namespace TelmeNex
                         // rotation grows the height. RotaScale is that growth factor.
                         this.fordraw = ConVT.GetWordImage(g, 0, 0, zoom, this);
                         int x = this.fordraw.Height;
+                        Bitmap unrotated = fordraw;
                         fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
+                        unrotated.Dispose();
                         this.RotaScale = ((float)this.fordraw.Height) / ((float)x);
+                        fordraw.Dispose();
                         End_Y = Start_Y + (int)(((int)(((float)EFont.Size) * 10f + 0.5)) * this.RotaScale + 0.5f);
                         End_Y_Op = End_Y;
                     }
@@ -241,10 +246,10 @@ namespace TelmeNex
                 {
                     // While the box is being resized with no rotation, the font follows the new
                     // height. The integer division floors first, so a height of 125 gives size 12,
-                    // not 13.
+                    // not 13; below 10 the size stays 1.
                     if (RotationAngle == 0 && OldAngle == 0)
                     {
-                        EFont = new Font(EFont.Name, (int)((Height / 10 + 0.5)), EFont.Style);
+                        EFont = new Font(EFont.Name, Math.Max((int)((Height / 10 + 0.5)), 1), EFont.Style);
                         // When dragging the top edge, the bottom stays fixed and the top moves. If
                         // the top would go above 0, it is clamped and the box is rebuilt downward
                         // from 0.
@@ -302,8 +307,11 @@ namespace TelmeNex
                             // re-rendered and rotated to measure the new ratio before resizing.
                             this.fordraw = ConVT.GetWordImage(g, 0, 0, zoom, this);
                             int oheight = this.fordraw.Height;
+                            Bitmap unrotated = fordraw;
                             fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
+                            unrotated.Dispose();
                             this.RotaScale = ((float)this.fordraw.Height) / ((float)oheight);
+                            fordraw.Dispose();
 
                             if (UP)
                             {
@@ -339,6 +347,7 @@ namespace TelmeNex
                     Bitmap temp1 = new Bitmap(fordraw.Width, fordraw.Height);
                     Graphics tem1 = Graphics.FromImage(temp1);
                     tem1.DrawImage(test, 0, 0, temp1.Width, temp1.Height);
+                    fordraw.Dispose();
                     fordraw = null;
                     fordraw = (Bitmap)temp1.Clone();
                     temp1.Dispose();
@@ -351,6 +360,7 @@ namespace TelmeNex
             fordraw.SetResolution(g.DpiX, g.DpiY);
             // Mirroring is applied before rotation, so the mirror axis follows the text, not the
             // rotated frame.
+            Bitmap drawn = fordraw;
             if (MirrorType == Imagetype.Horizen)
             {
                 fordraw = (Bitmap)ImageProvider.Mirror(fordraw, TelmeNex.MirrorType.Hori);
@@ -359,12 +369,15 @@ namespace TelmeNex
             {
                 fordraw = (Bitmap)ImageProvider.Mirror(fordraw, TelmeNex.MirrorType.Vert);
             };
+            if (drawn != fordraw) drawn.Dispose();
 
             //记录旋转前的高度，用于判断原始大小是否变化
             if (RotationAngle != 0)
             {
                 int oh = fordraw.Height;
+                Bitmap unrotated = fordraw;
                 fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
+                unrotated.Dispose();
                 // RotaScale is measured again only when the angle changed. Otherwise the value
                 // from the sizing pass is kept.
                 if (RotationAngle != OldAngle)
@@ -375,8 +388,12 @@ namespace TelmeNex
             }
             else RotaScale = 1f;
 
+            if (filled)
+            {
+                g.FillRectangle(Brh, ((float)(Start_X + dx)) * zoom, ((float)(Start_Y + dy)) * zoom, ((float)Width) * zoom, ((float)Height) * zoom);
+            }
             // The image is placed at the zoomed top-left corner without scaling, since it was
-            // rendered at the zoom already.
+            // rendered at the zoom already, and over the fill.
             g.DrawImageUnscaled(this.fordraw, (int)((float)(this.Start_X + dx) * zoom), (int)((float)(this.Start_Y + dy) * zoom));
             if (IsMultiLine)
             {
@@ -412,10 +429,6 @@ namespace TelmeNex
                 // zoomed pixels and rounded.
                 End_X = Start_X + (int)(fordraw.Width / zoom + 0.5);
                 End_X_Op = End_X;
-            }
-            if (filled)
-            {
-                g.FillRectangle(Brh, ((float)(Start_X + dx)) * zoom, ((float)(Start_Y + dy)) * zoom, ((float)Width) * zoom, ((float)Height) * zoom);
             }
             // A selected element always gets a border, in semi-transparent red, even when
             // showBorder is off.
