@@ -372,11 +372,11 @@ namespace TelmeNex
                     {
                         // When a subtraction borrows past the top digit, resultF1 returns an empty
                         // string. JudgeOver treats a shorter string as smaller, so the loop stops.
-                        judge = JudgeOver(resultF1(DataStart, DataSpace), DataEnd);
+                        judge = JudgeOver(resultF1(DataStart, DataSpace, DataEnd), DataEnd);
                         if (!(judge < 0))
                         {
                             count++;
-                            DataStart = resultF1(DataStart, DataSpace);
+                            DataStart = resultF1(DataStart, DataSpace, DataEnd);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
@@ -426,11 +426,11 @@ namespace TelmeNex
                     while (judge >= 0)
                     {
                         // Base-36 stepping downward uses result4 with lowercase digits.
-                        judge = JudgeOver(result4(DataStart, DataSpace), DataEnd);
+                        judge = JudgeOver(result4(DataStart, DataSpace, DataEnd), DataEnd);
                         if (!(judge < 0))
                         {
                             count++;
-                            DataStart = result4(DataStart, DataSpace);
+                            DataStart = result4(DataStart, DataSpace, DataEnd);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
@@ -459,11 +459,11 @@ namespace TelmeNex
                     while (judge >= 0)
                     {
                         // Any other DataRange steps downward in base 62 through result3.
-                        judge = JudgeOver(result3(DataStart, DataSpace), DataEnd);
+                        judge = JudgeOver(result3(DataStart, DataSpace, DataEnd), DataEnd);
                         if (!(judge < 0))
                         {
                             count++;
-                            DataStart = result3(DataStart, DataSpace);
+                            DataStart = result3(DataStart, DataSpace, DataEnd);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
@@ -666,8 +666,9 @@ namespace TelmeNex
         /// </summary>
         /// <param name="Start"></param>
         /// <param name="mid"长度为1></param>
+        /// <param name="End">结束数据</param>
         /// <returns></returns>
-        private string result3(string Start, string mid)
+        private string result3(string Start, string mid, string End)
         {
             char[] f = new char[Start.Length];
             f = Start.ToCharArray();
@@ -702,10 +703,11 @@ namespace TelmeNex
                 }
                 if (num >= 0 && num <= 9)
                 {
-                    // When the top digit becomes 0, it is dropped and the shorter remainder is
-                    // returned. For example, "10" minus "1" gives "z", not "0z". The remaining
+                    // When the top digit becomes 0 and End is shorter than Start, it is dropped and
+                    // the shorter remainder is returned. For example, "10" minus "1" gives "z" for
+                    // the end "y", but "0z" for the end "0y", which keeps its width. The remaining
                     // digits have already been written because the loop runs from right to left.
-                    if (num == 0 && o == 0)
+                    if (num == 0 && o == 0 && Start.Length > End.Length)
                     {
                         char[] result2 = new char[Start.Length - 1];
                         for (int i = Start.Length - 2; i >= 0; i--)
@@ -736,8 +738,9 @@ namespace TelmeNex
         /// </summary>
         /// <param name="Start"></param>
         /// <param name="mid"长度为1></param>
+        /// <param name="End">结束数据</param>
         /// <returns></returns>
-        private string resultF1(string Start, string mid)
+        private string resultF1(string Start, string mid, string End)
         {
             char[] f = new char[Start.Length];
             f = Start.ToCharArray();
@@ -769,7 +772,7 @@ namespace TelmeNex
                 }
                 if (num >= 0 && num <= 9)
                 {
-                    if (num == 0 && o == 0)
+                    if (num == 0 && o == 0 && Start.Length > End.Length)
                     {
                         char[] result2 = new char[Start.Length - 1];
                         for (int i = Start.Length - 2; i >= 0; i--)
@@ -794,8 +797,9 @@ namespace TelmeNex
         /// </summary>
         /// <param name="Start"></param>
         /// <param name="mid"长度为1></param>
+        /// <param name="End">结束数据</param>
         /// <returns></returns>
-        private string result4(string Start, string mid)
+        private string result4(string Start, string mid, string End)
         {
             char[] f = new char[Start.Length];
             f = Start.ToCharArray();
@@ -829,7 +833,7 @@ namespace TelmeNex
                 }
                 if (num >= 0 && num <= 9)
                 {
-                    if (num == 0 && o == 0)
+                    if (num == 0 && o == 0 && Start.Length > End.Length)
                     {
                         char[] result2 = new char[Start.Length - 1];
                         for (int i = Start.Length - 2; i >= 0; i--)
