@@ -204,9 +204,9 @@ namespace TelmeNex
         {
             get
             {
-                // A new PrinterSettings refers to the system default printer, not to the printer
-                // set on docToPrint.
-                PrinterSettings ps = new PrinterSettings();
+                // The paper sizes of the printer set on docToPrint (PrinterName), which a new
+                // PrinterSettings would take from the system default printer instead.
+                PrinterSettings ps = docToPrint.PrinterSettings;
                 ArrayList p = new ArrayList();
                 foreach (PaperSize paperSize in ps.PaperSizes)
                 {
