@@ -361,10 +361,11 @@ namespace TelmeNex
             // are read in that unit here.
             PageSettings pageSettings = new PageSettings();
             pageSettings.PaperSize = new PaperSize("Custom", PaperWidth, PaperHeight);
+            // The orientation set through PaperY is carried over from the previous page settings.
+            pageSettings.Landscape = !PaperY;
             docToPrint.DefaultPageSettings = pageSettings;
             // A new PageSettings refers to the default printer, so the document's PrinterSettings
-            // must be assigned after it to keep the chosen printer. Values set on the previous
-            // page settings, such as Landscape, do not carry over.
+            // must be assigned after it to keep the chosen printer.
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
             printPreviewDialog1.Document = docToPrint;
             tt.Clear();
@@ -386,6 +387,7 @@ namespace TelmeNex
             docToPrint.OriginAtMargins = false;
             PageSettings pageSettings = new PageSettings();
             pageSettings.PaperSize = new PaperSize("Custom", PaperWidth, PaperHeight);
+            pageSettings.Landscape = !PaperY;
             docToPrint.DefaultPageSettings = pageSettings;
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
             PrepareLabels();

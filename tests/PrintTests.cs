@@ -246,6 +246,19 @@ namespace TelmeNex.Tests
         }
 
         [Fact]
+        public void LandscapeSetByPaperYReachesThePrintedPage()
+        {
+            string[] before = Pdfs();
+            TestBoard board = NumberedBoard(1, null);
+            board.MyCsPrint.csprint.PaperY = false;
+            board.print(true);
+            WaitPrinting(board);
+            // "Page size:      431.28 x 289.44 pts": the 402 x 599 paper lies on its side.
+            string[] size = Run("pdfinfo", "\"" + NewPdf(before) + "\"").Split('\n').First(l => l.StartsWith("Page size:")).Substring(10).Trim().Split(' ');
+            Assert.True(double.Parse(size[0]) > double.Parse(size[2]), string.Join(" ", size));
+        }
+
+        [Fact]
         public void PreviewShowsTheSamePages()
         {
             Assert.Equal(4, PreviewPages(SerialBoard()));
