@@ -900,7 +900,7 @@ namespace TelmeNex
                                 ImgSource++;
 
                             }                   //图片数据库装载
-                            if (((CsEleImg)e1).imgType != Filetype.Data)
+                            if (((CsEleImg)e1).imgType == Filetype.Data || e1.MyDataSub.SegIndex != -1)
                             {
                                 try
                                 {
@@ -922,7 +922,10 @@ namespace TelmeNex
                             }
 
                         }
-                        e1.DrawElement(g, dx, dy, zoom, P_DPI);
+                        // A data picture that did not load (img null) is left out; CsEleImg would
+                        // draw the picture it drew last, the previous label's.
+                        if (!(e1 is CsEleImg) || ((CsEleImg)e1).img != null)
+                            e1.DrawElement(g, dx, dy, zoom, P_DPI);
                         //还原数据
                         if (e1 is CsEleText)
                         {

@@ -258,6 +258,50 @@ namespace TelmeNex.Tests
             Assert.True(double.Parse(size[0]) > double.Parse(size[2]), string.Join(" ", size));
         }
 
+        /// <summary>A label by the strong colours seen on a grid over it: R, G, B, or "." for none.</summary>
+        static string Colours(Image label)
+        {
+            Bitmap b = (Bitmap)label;
+            string seen = "";
+            for (int x = 0; x < b.Width; x += 10)
+                for (int y = 0; y < b.Height; y += 10)
+                {
+                    Color c = b.GetPixel(x, y);
+                    string k = c.R > 200 && c.G < 60 && c.B < 60 ? "R" : c.G > 100 && c.R < 60 && c.B < 60 ? "G" : c.B > 200 && c.R < 60 && c.G < 60 ? "B" : "";
+                    if (k != "" && !seen.Contains(k))
+                        seen += k;
+                }
+            return seen == "" ? "." : seen;
+        }
+
+        [Fact]
+        public void DataImagePrintsThePictureOfItsRowAndNothingWhereItIsMissing()
+        {
+            string[] files = new[] { Color.Blue, Color.Green }.Select(c =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "print_" + c.Name + ".png");
+                using (Bitmap b = new Bitmap(30, 30))
+                {
+                    Graphics.FromImage(b).Clear(c);
+                    b.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                return path;
+            }).ToArray();
+            TestBoard board = new TestBoard();
+            board.sPaintBoard.strData = new[,] { { "图片", files[0], Path.Combine(Path.GetTempPath(), "print_none.png"), files[1] } };
+            board.sPaintBoard.SegName = new[] { "图片" };
+            CsEleImg img = new CsEleImg(40, 40, 400, 400);
+            img.IsSelected = false;
+            img.img = new Bitmap(30, 30);
+            Graphics.FromImage(img.img).Clear(Color.Red);
+            img.imgType = Filetype.Data;
+            img.MyDataSub.SegIndex = 0;
+            board.sPaintBoard.SList.Add(img);
+            board.print(true);
+            WaitPrinting(board);
+            Assert.Equal("B . G", string.Join(" ", board.MyCsPrint.csprint.temp.Select(Colours)));
+        }
+
         [Fact]
         public void PreviewShowsTheSamePages()
         {
