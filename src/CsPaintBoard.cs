@@ -944,6 +944,7 @@ namespace TelmeNex
                             ImgSource = 0;
                         }
                     }
+                    ptempRichTextBox.Dispose();
                     ptempRichTextBox = null;
                 }
             }

@@ -378,6 +378,7 @@ namespace TelmeNex
             printPreviewDialog1.ShowDialog();
             previewing = false;
             docToPrint.PrintController = controller;
+            printPreviewDialog1.Dispose();
         }
         /// <summary>
         /// 打印方法
@@ -831,6 +832,9 @@ namespace TelmeNex
                     }
                 }
             graphics.Dispose();
+            pen1.Dispose();
+            font.Dispose();
+            brush.Dispose();
             return bitmap;
         }
         /// <summary>

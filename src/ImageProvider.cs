@@ -54,6 +54,7 @@ namespace TelmeNex
             g.Clear(System.Drawing.Color.Transparent);
             g.DrawImage(ImgInput, new Rectangle(0, 0, targetWidth, targetHeight));
             g.Dispose();
+            ImgInput.Dispose();
             return ImgNew;
         }
         /// <summary>
@@ -74,6 +75,7 @@ namespace TelmeNex
             g.Clear(System.Drawing.Color.Transparent);
             g.DrawImage(ImgInput, new Rectangle(0, 0, targetWidth, targetHeight));
             g.Dispose();
+            ImgInput.Dispose();
             return ImgNew;
         }
         /// <summary>
@@ -156,6 +158,8 @@ namespace TelmeNex
             Rectangle sGamma = new Rectangle(Rect.X, Rect.Y, Rect.Width, Rect.Height);//原图片哪部分图像需要截取
             Rectangle dGamma = new Rectangle(0, 0, Rect.Width, Rect.Height);//截取后绘制到的目标区域
             n.DrawImage(iSource, dGamma, sGamma, System.Drawing.GraphicsUnit.Pixel);
+            n.Dispose();
+            iSource.Dispose();
 
             return ImgNew;
         }
@@ -295,6 +299,7 @@ namespace TelmeNex
             new_bitmap.SetResolution(bit.HorizontalResolution, bit.VerticalResolution);
             Graphics g = Graphics.FromImage(new_bitmap);
             g.DrawImageUnscaled(bit, 0, 0);
+            g.Dispose();
             int width = new_bitmap.Width;//图片的宽度
             int height = new_bitmap.Height;//图片的高度
             int width1 = 0;//水平位置
@@ -338,6 +343,7 @@ namespace TelmeNex
                 }
            
             }
+            bitmap_1.Dispose();
 
             return new_bitmap;
         }
@@ -369,6 +375,7 @@ namespace TelmeNex
                     imgOut.SetPixel(i, j, Color.FromArgb(pixelColor.A, R, G, B));
                 }
             }
+            bmpIn.Dispose();
             return imgOut;
         }
         #endregion
