@@ -204,9 +204,9 @@ namespace TelmeNex
         {
             get
             {
-                // A new PrinterSettings refers to the system default printer, not to the printer
-                // set on docToPrint.
-                PrinterSettings ps = new PrinterSettings();
+                // The paper sizes of the printer set on docToPrint (PrinterName), which a new
+                // PrinterSettings would take from the system default printer instead.
+                PrinterSettings ps = docToPrint.PrinterSettings;
                 ArrayList p = new ArrayList();
                 foreach (PaperSize paperSize in ps.PaperSizes)
                 {
@@ -361,10 +361,11 @@ namespace TelmeNex
             // are read in that unit here.
             PageSettings pageSettings = new PageSettings();
             pageSettings.PaperSize = new PaperSize("Custom", PaperWidth, PaperHeight);
+            // The orientation set through PaperY is carried over from the previous page settings.
+            pageSettings.Landscape = !PaperY;
             docToPrint.DefaultPageSettings = pageSettings;
             // A new PageSettings refers to the default printer, so the document's PrinterSettings
-            // must be assigned after it to keep the chosen printer. Values set on the previous
-            // page settings, such as Landscape, do not carry over.
+            // must be assigned after it to keep the chosen printer.
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
             printPreviewDialog1.Document = docToPrint;
             tt.Clear();
@@ -377,6 +378,7 @@ namespace TelmeNex
             printPreviewDialog1.ShowDialog();
             previewing = false;
             docToPrint.PrintController = controller;
+            printPreviewDialog1.Dispose();
         }
         /// <summary>
         /// 打印方法
@@ -386,6 +388,7 @@ namespace TelmeNex
             docToPrint.OriginAtMargins = false;
             PageSettings pageSettings = new PageSettings();
             pageSettings.PaperSize = new PaperSize("Custom", PaperWidth, PaperHeight);
+            pageSettings.Landscape = !PaperY;
             docToPrint.DefaultPageSettings = pageSettings;
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
             PrepareLabels();
@@ -829,6 +832,9 @@ namespace TelmeNex
                     }
                 }
             graphics.Dispose();
+            pen1.Dispose();
+            font.Dispose();
+            brush.Dispose();
             return bitmap;
         }
         /// <summary>

@@ -246,6 +246,63 @@ namespace TelmeNex.Tests
         }
 
         [Fact]
+        public void LandscapeSetByPaperYReachesThePrintedPage()
+        {
+            string[] before = Pdfs();
+            TestBoard board = NumberedBoard(1, null);
+            board.MyCsPrint.csprint.PaperY = false;
+            board.print(true);
+            WaitPrinting(board);
+            // "Page size:      431.28 x 289.44 pts": the 402 x 599 paper lies on its side.
+            string[] size = Run("pdfinfo", "\"" + NewPdf(before) + "\"").Split('\n').First(l => l.StartsWith("Page size:")).Substring(10).Trim().Split(' ');
+            Assert.True(double.Parse(size[0]) > double.Parse(size[2]), string.Join(" ", size));
+        }
+
+        /// <summary>A label by the strong colours seen on a grid over it: R, G, B, or "." for none.</summary>
+        static string Colours(Image label)
+        {
+            Bitmap b = (Bitmap)label;
+            string seen = "";
+            for (int x = 0; x < b.Width; x += 10)
+                for (int y = 0; y < b.Height; y += 10)
+                {
+                    Color c = b.GetPixel(x, y);
+                    string k = c.R > 200 && c.G < 60 && c.B < 60 ? "R" : c.G > 100 && c.R < 60 && c.B < 60 ? "G" : c.B > 200 && c.R < 60 && c.G < 60 ? "B" : "";
+                    if (k != "" && !seen.Contains(k))
+                        seen += k;
+                }
+            return seen == "" ? "." : seen;
+        }
+
+        [Fact]
+        public void DataImagePrintsThePictureOfItsRowAndNothingWhereItIsMissing()
+        {
+            string[] files = new[] { Color.Blue, Color.Green }.Select(c =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "print_" + c.Name + ".png");
+                using (Bitmap b = new Bitmap(30, 30))
+                {
+                    Graphics.FromImage(b).Clear(c);
+                    b.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                return path;
+            }).ToArray();
+            TestBoard board = new TestBoard();
+            board.sPaintBoard.strData = new[,] { { "图片", files[0], Path.Combine(Path.GetTempPath(), "print_none.png"), files[1] } };
+            board.sPaintBoard.SegName = new[] { "图片" };
+            CsEleImg img = new CsEleImg(40, 40, 400, 400);
+            img.IsSelected = false;
+            img.img = new Bitmap(30, 30);
+            Graphics.FromImage(img.img).Clear(Color.Red);
+            img.imgType = Filetype.Data;
+            img.MyDataSub.SegIndex = 0;
+            board.sPaintBoard.SList.Add(img);
+            board.print(true);
+            WaitPrinting(board);
+            Assert.Equal("B . G", string.Join(" ", board.MyCsPrint.csprint.temp.Select(Colours)));
+        }
+
+        [Fact]
         public void PreviewShowsTheSamePages()
         {
             Assert.Equal(4, PreviewPages(SerialBoard()));
@@ -408,11 +465,15 @@ namespace TelmeNex.Tests
         [InlineData("2 1 0E 5 0F", "0E")]
         [InlineData("3 1 1C 4 10", "1C 18 14 10")]
         [InlineData("3 1 1C 4 0F", "1C 18 14 10")]
+        [InlineData("3 1 10 1 0D", "10 0F 0E 0D")]
+        [InlineData("3 1 12 4 A", "12 E A")]
         [InlineData("2 3 0x 1 11", "0x 0y 0z 10 11")]
         [InlineData("3 3 1b 1 19", "1b 1a 19")]
         [InlineData("3 3 21 1 1y", "21 20 1z 1y")]
+        [InlineData("3 3 10 1 0x", "10 0z 0y 0x")]
         [InlineData("2 4 0y 1 11", "0y 0z 10 11")]
         [InlineData("3 4 21 1 1y", "21 20 1z 1y")]
+        [InlineData("3 4 10 1 0x", "10 0z 0y 0x")]
         [InlineData("2 2 01 1 03|2 2 7 1 9", "017 028 039")]
         [InlineData("1 4 AB 1 AB|2 2 1 1 3", "AB1 AB2 AB3")]
         [InlineData("2 2 1 1 3|1 4 X 1 X", "1X 2X 3X")]
