@@ -3,19 +3,6 @@ using System;
 namespace TelmeNex
 {
     /// <summary>
-    /// Carries the paint option chosen by the user to listeners.
-    /// </summary>
-    public partial class OptionEventArgs : EventArgs
-    {
-        public OnPaintOption PaintOption;
-
-        public OptionEventArgs(OnPaintOption s)
-        {
-            this.PaintOption = s;
-        }
-    }
-
-    /// <summary>
     /// Reports which elements changed and whether undo and redo are now possible.
     /// </summary>
     public partial class PropertyEventArgs : EventArgs

@@ -1,0 +1,17 @@
+using System;
+
+namespace TelmeNex
+{
+    /// <summary>
+    /// Carries the paint option chosen by the user to listeners.
+    /// </summary>
+    public partial class OptionEventArgs : EventArgs
+    {
+        public OnPaintOption PaintOption;
+
+        public OptionEventArgs(OnPaintOption s)
+        {
+            this.PaintOption = s;
+        }
+    }
+}
