@@ -75,9 +75,9 @@ namespace TelmeNex
         #endregion
 
         #region   头部菜单命令
-        public void Isrotate(bool abc)
+        public void Isrotate(bool isRotate)
         {
-            sPaintBoard.SelectedElement.Isrotate = abc;
+            sPaintBoard.SelectedElement.Isrotate = isRotate;
         }
 
         public bool GetUndoEnabled() { return this.sPaintBoard.UndoEnabled(); }
@@ -283,7 +283,7 @@ namespace TelmeNex
             try
             {
                 SaveFileDialog MySaveFileDialog = new SaveFileDialog();
-                MySaveFileDialog.FileName = this.Text.ToString();//改名
+                MySaveFileDialog.FileName = this.Text;//改名
 
                 MySaveFileDialog.DefaultExt = "lap";
                 MySaveFileDialog.Title = "保存标签";
@@ -786,17 +786,17 @@ namespace TelmeNex
                                         {
                                             if ((sPaintBoard.SelectedElement != null) & (sPaintBoard.AllElementSet != null))
                                             {
-                                                bool forDResize = false;
+                                                bool isWord = false;
                                                 if ((sPaintBoard.SelectedElement) is CsEleText)
                                                 {
-                                                    forDResize = true;
+                                                    isWord = true;
                                                 }
                                                     sPaintBoard.SelectedElement.ModifyBorder(MyCsPrint.csprint.ConvertToDev(X_Current-Start_X_Op),
                                                                                     MyCsPrint.csprint.ConvertToDev(Y_Current-Start_Y_Op),
-                                                                                    ModifyOption,forDResize);
+                                                                                    ModifyOption,isWord);
                                                     sPaintBoard.AllElementSet.ModifyBorder(MyCsPrint.csprint.ConvertToDev(X_Current-Start_X_Op),
                                                                                         MyCsPrint.csprint.ConvertToDev(Y_Current-Start_Y_Op),
-                                                                                        ModifyOption,forDResize);
+                                                                                        ModifyOption,isWord);
 
 
                                             }
@@ -1396,11 +1396,11 @@ namespace TelmeNex
             if (sPaintBoard.SelectedElement != null)
             {
 
-                int labelWidthMM = (ConVT.iPInchConvertToMm(MyCsPrint.csprint.LabelWidth)) * 5;
+                int labelCenterX = (ConVT.iPInchConvertToMm(MyCsPrint.csprint.LabelWidth)) * 5;
                 foreach (CsEleBase o in sPaintBoard.getSelectedList())
                 {
-                    o.MoveElement((o.Start_X + o.End_X) / 2 - labelWidthMM, 0);
-                    sPaintBoard.AllElementSet.MoveElement((o.Start_X + o.End_X) / 2 - labelWidthMM, 0);
+                    o.MoveElement((o.Start_X + o.End_X) / 2 - labelCenterX, 0);
+                    sPaintBoard.AllElementSet.MoveElement((o.Start_X + o.End_X) / 2 - labelCenterX, 0);
                 }
             }
             ctrpress = false;
@@ -1413,11 +1413,11 @@ namespace TelmeNex
             if (sPaintBoard.SelectedElement != null)
             {
 
-                int labelHeightMM = (ConVT.iPInchConvertToMm(MyCsPrint.csprint.LabelHeight)) * 5;
+                int labelCenterY = (ConVT.iPInchConvertToMm(MyCsPrint.csprint.LabelHeight)) * 5;
                 foreach (CsEleBase o in sPaintBoard.getSelectedList())
                 {
-                    o.MoveElement(0, (o.End_Y + o.Start_Y) / 2 - labelHeightMM);
-                    sPaintBoard.AllElementSet.MoveElement(0, (o.End_Y + o.Start_Y) / 2 - labelHeightMM);
+                    o.MoveElement(0, (o.End_Y + o.Start_Y) / 2 - labelCenterY);
+                    sPaintBoard.AllElementSet.MoveElement(0, (o.End_Y + o.Start_Y) / 2 - labelCenterY);
                 }
             }
             ctrpress = false;
@@ -1945,15 +1945,15 @@ namespace TelmeNex
             if (sPaintBoard.SelectedElement != null)
             {
                 OnPaintOption o = sPaintBoard.SelectedElement.ElementType;
-                string a;
+                string fontSize;
                 str = "X:" + sPaintBoard.SelectedElement.Start_X / 10 + "mm  Y:" + sPaintBoard.SelectedElement.Start_Y / 10 + "mm  宽：" +
                         sPaintBoard.SelectedElement.Width / 10 + "mm  高：" + sPaintBoard.SelectedElement.Height / 10 + "mm  角度" + sPaintBoard.SelectedElement.RotationAngle + "度   ";
                 ExeS.Type = sPaintBoard.SelectedElement.ElementType;
                 if (o == OnPaintOption.TextBox)
                 {
                     CsEleBase.SA_M.Rtf = sPaintBoard.SelectedElement.rtf;
-                    a = CsEleBase.SA_M.SelectionFont.Size.ToString();
-                    str = "文本框  " + str + "字体高度:" + a;
+                    fontSize = CsEleBase.SA_M.SelectionFont.Size.ToString();
+                    str = "文本框  " + str + "字体高度:" + fontSize;
                 }
                 else if (o == OnPaintOption.BarCodeBox)
                     str = "条码框  " + str + "宽高比：" + ((sPaintBoard.SelectedElement.Width) / sPaintBoard.SelectedElement.Height).ToString();
