@@ -91,7 +91,7 @@ namespace TelmeNex
                 {
                     try
                     {
-                        int abcdefg = Convert.ToInt32(strData[ControlSeg, numOfLabel + 1]);
+                        int copies = Convert.ToInt32(strData[ControlSeg, numOfLabel + 1]);
                     }
                     catch
                     {
@@ -112,9 +112,9 @@ namespace TelmeNex
                     {
                         count = 0;
                         Serialresult = new SerialNumb().SerialNum(s.MySerialData); 
-                        foreach (string seas in Serialresult)
+                        foreach (string serial in Serialresult)
                         {
-                            if (seas != null)
+                            if (serial != null)
                                 count++;
                         }
                         if (serialstarttime==0) 
@@ -172,7 +172,7 @@ namespace TelmeNex
                     thrdgetlabel.Start();
                 return true;
             }
-            private void hyk(FormLabelWizard MyCsPrint, int deltaX, int deltaY)
+            private void MakeLabelImage(FormLabelWizard MyCsPrint, int deltaX, int deltaY)
             {
 
                 if (MyCsPrint.csprint.PaperWidth * MyCsPrint.csprint.Dpi_X!= 0 && MyCsPrint.csprint.PaperHeight * MyCsPrint.csprint.Dpi_Y != 0)
@@ -248,7 +248,7 @@ namespace TelmeNex
                     {
                         for (int i = 0; i < now; i++)
                         {
-                            hyk(MyCsPrint, 0, 0);
+                            MakeLabelImage(MyCsPrint, 0, 0);
                             numOfLabel++;
                         }
                     }
@@ -256,7 +256,7 @@ namespace TelmeNex
                     {
                         for (int i = 0; i < has; i++)
                         {
-                            hyk(MyCsPrint, 0, 0);
+                            MakeLabelImage(MyCsPrint, 0, 0);
                             numOfLabel++;
                         }
                     }
@@ -510,9 +510,7 @@ namespace TelmeNex
                 CsUndo lastOP = (CsUndo)undoB.Undo();
                 if (lastOP != null)
                 {
-                    string s1 = lastOP.op;
-
-                    switch (s1)
+                    switch (lastOP.op)
                     {
                         case "U":
                             lastOP.objRef.CopyElementFrom(lastOP.oldE);
@@ -534,8 +532,7 @@ namespace TelmeNex
                 CsUndo nextOperate = (CsUndo)undoB.Redo();
                 if (nextOperate != null)
                 {
-                    string s = nextOperate.op;
-                    switch (s)
+                    switch (nextOperate.op)
                     {
                         case "U":
                             nextOperate.objRef.CopyElementFrom(nextOperate.newE);
@@ -677,7 +674,6 @@ namespace TelmeNex
                 CsEleBase e1;
                 string savestring;
                 string tempstr;
-                string temp, part;
                 int num;
                 if (Is_Print == false)   //不是打印时机的预览解析
                 {
@@ -706,9 +702,8 @@ namespace TelmeNex
                             tempstr = "";
                             foreach (string x in e1.MyDataSub.lbItems)
                             {
-                                temp = x;
                                 num = -1;
-                                switch (temp)
+                                switch (x)
                                 {
                                     case "常规":
                                         num = 0;
@@ -834,9 +829,8 @@ namespace TelmeNex
                             tempstr = "";
                             foreach (string x in e1.MyDataSub.lbItems)
                             {
-                                temp = x;
                                 num = -1;
-                                switch (temp)
+                                switch (x)
                                 {
                                     case "常规":
                                         num = 0;
@@ -904,7 +898,7 @@ namespace TelmeNex
                             {
                                 try
                                 {
-                                    ((CsEleImg)e1).img = (Bitmap)Bitmap.FromFile(System.IO.Path.Combine(Application.StartupPath, strData[e1.MyDataSub.SegIndex, numOfLabel + 1].ToString()));
+                                    ((CsEleImg)e1).img = (Bitmap)Bitmap.FromFile(System.IO.Path.Combine(Application.StartupPath, strData[e1.MyDataSub.SegIndex, numOfLabel + 1]));
 
                                 }
                                 catch
