@@ -20,14 +20,14 @@ namespace TelmeNex
         /// Unrotated copy of the images for the current job; this is the list passed to
         /// GetPrintList.
         /// </summary>
-        private List<Image> t = new List<Image>();
+        private List<Image> unrotated = new List<Image>();
         /// <summary>
         /// The images after rotation. PrintPage refills labelImage from this list when labelImage
         /// is empty. A preview keeps every round of its batch here, a print only the current one.
         /// </summary>
-        private List<Image> tt = new List<Image>();
+        private List<Image> rotated = new List<Image>();
         /// <summary>
-        /// True while DoPrintPreview runs, so that PrepareLabels adds each round to tt.
+        /// True while DoPrintPreview runs, so that PrepareLabels adds each round to rotated.
         /// </summary>
         private bool previewing = false;
         protected LabelShape labelShapeType = LabelShape.RoundRectangle;
@@ -68,7 +68,7 @@ namespace TelmeNex
         /// <summary>
         /// Number of copies of the current image already drawn; kept between PrintPage calls.
         /// </summary>
-        private int j = 0;
+        private int copiesDrawn = 0;
         /// <summary>
         /// 本轮图片已用完：打印线程置为true后等待，GetLabel生成下一轮后置为false
         /// </summary>
@@ -355,7 +355,7 @@ namespace TelmeNex
         /// </summary>
         public void DoPrintPreview()
         {
-            PrintPreviewDialog printPreviewDialog1 = new PrintPreviewDialog();
+            PrintPreviewDialog previewDialog = new PrintPreviewDialog();
             docToPrint.OriginAtMargins = false;
             // The PaperSize constructor takes hundredths of an inch, so PaperWidth and PaperHeight
             // are read in that unit here.
@@ -367,18 +367,18 @@ namespace TelmeNex
             // A new PageSettings refers to the default printer, so the document's PrinterSettings
             // must be assigned after it to keep the chosen printer.
             docToPrint.DefaultPageSettings.PrinterSettings = docToPrint.PrinterSettings;
-            printPreviewDialog1.Document = docToPrint;
-            tt.Clear();
+            previewDialog.Document = docToPrint;
+            rotated.Clear();
             previewing = true;
             PrepareLabels();
             // ShowDialog renders the pages, which empties labelImage; PrintPage refills it from
-            // tt. The preview may leave its own print controller on the document (Mono's does), made
+            // rotated. The preview may leave its own print controller on the document (Mono's does), made
             // on this thread, which ends; the next print or preview would wait on it, so it is put back.
             PrintController controller = docToPrint.PrintController;
-            printPreviewDialog1.ShowDialog();
+            previewDialog.ShowDialog();
             previewing = false;
             docToPrint.PrintController = controller;
-            printPreviewDialog1.Dispose();
+            previewDialog.Dispose();
         }
         /// <summary>
         /// 打印方法
@@ -405,30 +405,28 @@ namespace TelmeNex
             if (labelImage.Count == 0)
                 foreach (Image r in temp)
                 {
-                    Image p = r;
-                    labelImage.Add(p);
+                    labelImage.Add(r);
                 }
-            // temp is copied into labelImage and then into t. GetPrintList(t) returns the images
-            // to print, which are held both in labelImage (used up by PrintPage) and in tt (kept
+            // temp is copied into labelImage and then into unrotated. GetPrintList(unrotated) returns
+            // the images to print, which are held both in labelImage (used up by PrintPage) and in rotated (kept
             // for refilling; a preview keeps every round, so printing what it has shown prints the
             // whole batch). Only the lists are copied; when there is no rotation, the Image
             // objects are shared with temp.
-            t.Clear();
+            unrotated.Clear();
             if (!previewing)
-                tt.Clear();
+                rotated.Clear();
             foreach (Image img in labelImage)
             {
-                Image p = img;
-                t.Add(p);
+                unrotated.Add(img);
             }
             labelImage.Clear();
-            // When labelHeadTo is Up, GetPrintList returns t itself, so t must not change while
-            // this loop runs.
-            foreach (Image img in GetPrintList(t))
+            // When labelHeadTo is Up, GetPrintList returns unrotated itself, so unrotated must not
+            // change while this loop runs.
+            foreach (Image img in GetPrintList(unrotated))
             {
                 Image p = img;
                 labelImage.Add(p);
-                tt.Add(p);
+                rotated.Add(p);
             }
         }
         /// <summary>
@@ -474,12 +472,12 @@ namespace TelmeNex
         {
             // PrintDocument calls this handler once per page, and calls it again while
             // HasMorePages is true. Drawing a label removes it from labelImage. If the list is
-            // empty when a run starts, it is refilled from tt, the rotated list saved by DoPrint
+            // empty when a run starts, it is refilled from rotated, the list saved by DoPrint
             // or DoPrintPreview. This lets the same document be rendered more than once, for
             // example when the preview dialog prints what it has shown.
             if (labelImage.Count == 0)
             {
-                foreach (Image p in tt) labelImage.Add(p);
+                foreach (Image p in rotated) labelImage.Add(p);
             }
             // Images turned by 90 or 270 degrees in GetPrintList are drawn in a box with the label's
             // width and height exchanged, every label of the job alike; the fields keep their values.
@@ -495,13 +493,13 @@ namespace TelmeNex
                 e.Graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
                 e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.AssumeLinear;
                 //开始打印
-                int iii = 0;
-                // jjj is the current row, counted from 1 to labelNumY, and starts at the last row,
+                int column = 0;
+                // row is the current row, counted from 1 to labelNumY, and starts at the last row,
                 // so a page fills from the bottom up. With labelNumY 3, labelHeight 100, labelDisY
-                // 10 and PaperTop 5, the rows are drawn at y 225, 115 and then 5. iii is the
+                // 10 and PaperTop 5, the rows are drawn at y 225, 115 and then 5. column is the
                 // column, counted from 0. Both are locals, so every page starts again at the
                 // bottom row.
-                int jjj = labelNumY;
+                int row = labelNumY;
                 // isRight selects the branch that draws the first label of a row, and isLeft the
                 // branch for the rest of the row. Both branches place the image in the same way.
                 bool isLeft = false, isRight = true;
@@ -513,26 +511,26 @@ namespace TelmeNex
                 {
                     foreach (Image p in labelImage)
                     {
-                        // j is a field, not a local, so the number of copies of one image already
-                        // drawn carries over to the next page. Only the remaining numOfEveryLabel
-                        // - j copies are drawn here.
-                        int num = numOfEveryLabel - j;
+                        // copiesDrawn is a field, not a local, so the number of copies of one image
+                        // already drawn carries over to the next page. Only the remaining numOfEveryLabel
+                        // - copiesDrawn copies are drawn here.
+                        int num = numOfEveryLabel - copiesDrawn;
                         for (int c = 0; c < num; c++)
                         {
                             // Single column: every label is drawn at PaperLeft, and each copy
                             // takes one row.
                             if (labelNumX == 1)
                             {
-                                if (jjj >= 1)
+                                if (row >= 1)
                                 {
-                                    e.Graphics.DrawImage(p, PaperLeft, (jjj - 1) * (height + labelDisY) + PaperTop, width, height);
-                                    jjj -= 1;
-                                    j += 1;
+                                    e.Graphics.DrawImage(p, PaperLeft, (row - 1) * (height + labelDisY) + PaperTop, width, height);
+                                    row -= 1;
+                                    copiesDrawn += 1;
                                     // All copies of this image have been drawn, so the image is
                                     // dropped from labelImage and the copy counter is reset.
-                                    if (j == numOfEveryLabel)
+                                    if (copiesDrawn == numOfEveryLabel)
                                     {
-                                        j = 0;
+                                        copiesDrawn = 0;
                                         labelImage.Remove(p);
                                         if (labelImage.Count == 0)
                                         {
@@ -549,7 +547,7 @@ namespace TelmeNex
                                             else
                                             {
                                                 WaitNextRound();
-                                                if (jjj == 0)
+                                                if (row == 0)
                                                 {
                                                     e.HasMorePages = true;
                                                     return;
@@ -563,9 +561,9 @@ namespace TelmeNex
                                         {
                                             // The rows are used up, so this page ends and the rest
                                             // of labelImage goes on the next call.
-                                            if (jjj == 0)
+                                            if (row == 0)
                                             {
-                                                j = 0;
+                                                copiesDrawn = 0;
                                                 e.HasMorePages = true;
                                                 return;
                                             }
@@ -575,9 +573,9 @@ namespace TelmeNex
                                     }
                                     else
                                     {
-                                        // Copies of the same image can run across pages; j keeps
+                                        // Copies of the same image can run across pages; copiesDrawn keeps
                                         // the count between calls.
-                                        if (jjj == 0)
+                                        if (row == 0)
                                         {
                                             e.HasMorePages = true;
                                             return;
@@ -585,9 +583,9 @@ namespace TelmeNex
                                     }
                                 }
                             }
-                            // Several columns: iii moves across a row. When iii reaches labelNumX
-                            // the row is complete, so iii goes back to 0 and jjj moves up one row.
-                            // When jjj reaches 0 the page is full and another page is requested.
+                            // Several columns: column moves across a row. When column reaches labelNumX
+                            // the row is complete, so column goes back to 0 and row moves up one row.
+                            // When row reaches 0 the page is full and another page is requested.
                             if (labelNumX > 1)
                             {
                                 {
@@ -595,15 +593,15 @@ namespace TelmeNex
                                     {
                                         // Runs at most once for each copy, because every path ends
                                         // in break, return or goto.
-                                        for (; iii <= labelNumX; )
+                                        for (; column <= labelNumX; )
                                         {
-                                            e.Graphics.DrawImage(p, iii * (width + labelDisX) + PaperLeft, (jjj - 1) * (height + labelDisY) + PaperTop, width, height);
-                                            j++;
-                                            iii++;
-                                            if (j == numOfEveryLabel)
+                                            e.Graphics.DrawImage(p, column * (width + labelDisX) + PaperLeft, (row - 1) * (height + labelDisY) + PaperTop, width, height);
+                                            copiesDrawn++;
+                                            column++;
+                                            if (copiesDrawn == numOfEveryLabel)
                                             {
                                                 labelImage.Remove(p);
-                                                j = 0;
+                                                copiesDrawn = 0;
                                                 if (labelImage.Count == 0)
                                                 {
                                                     if (has <= 0)
@@ -618,7 +616,7 @@ namespace TelmeNex
                                                         // this row has just filled; otherwise drawing goes
                                                         // back through regain.
                                                         WaitNextRound();
-                                                        if (iii == labelNumX)
+                                                        if (column == labelNumX)
                                                         {
                                                             e.HasMorePages = true;
                                                             return;
@@ -630,15 +628,15 @@ namespace TelmeNex
                                                 }
                                                 else
                                                 {
-                                                    if (iii == labelNumX)
+                                                    if (column == labelNumX)
                                                     {
-                                                        iii = 0;
+                                                        column = 0;
                                                         isLeft = false;
                                                         isRight = true;
-                                                        jjj -= 1;
-                                                        if (jjj == 0)
+                                                        row -= 1;
+                                                        if (row == 0)
                                                         {
-                                                            jjj = labelNumY;
+                                                            row = labelNumY;
                                                             e.HasMorePages = true;
                                                             return;
                                                         }
@@ -655,15 +653,15 @@ namespace TelmeNex
                                             }
                                             else
                                             {
-                                                if (iii == labelNumX)
+                                                if (column == labelNumX)
                                                 {
-                                                    iii = 0;
+                                                    column = 0;
                                                     isLeft = false;
                                                     isRight = true;
-                                                    jjj -= 1;
-                                                    if (jjj == 0)
+                                                    row -= 1;
+                                                    if (row == 0)
                                                     {
-                                                        jjj = labelNumY;
+                                                        row = labelNumY;
                                                         e.HasMorePages = true;
                                                         return;
                                                     }
@@ -681,15 +679,15 @@ namespace TelmeNex
                                     {
                                         // Runs at most once for each copy, because every path ends
                                         // in break, return or goto.
-                                        for (; jjj >= 0; )
+                                        for (; row >= 0; )
                                         {
-                                            e.Graphics.DrawImage(p, iii * (width + labelDisX) + PaperLeft, (jjj - 1) * (height + labelDisY) + PaperTop, width, height);
-                                            j++;
-                                            iii++;
-                                            if (j == numOfEveryLabel)
+                                            e.Graphics.DrawImage(p, column * (width + labelDisX) + PaperLeft, (row - 1) * (height + labelDisY) + PaperTop, width, height);
+                                            copiesDrawn++;
+                                            column++;
+                                            if (copiesDrawn == numOfEveryLabel)
                                             {
                                                 labelImage.Remove(p);
-                                                j = 0;
+                                                copiesDrawn = 0;
                                                 if (labelImage.Count == 0)
                                                 {
                                                     if (has <= 0)
@@ -700,7 +698,7 @@ namespace TelmeNex
                                                     else
                                                     {
                                                         WaitNextRound();
-                                                        if (iii == labelNumX && jjj == labelNumY - 1)
+                                                        if (column == labelNumX && row == labelNumY - 1)
                                                         {
                                                             e.HasMorePages = true;
                                                             return;
@@ -712,15 +710,15 @@ namespace TelmeNex
                                                 }
                                                 else
                                                 {
-                                                    if (iii == labelNumX)
+                                                    if (column == labelNumX)
                                                     {
-                                                        iii = 0;
+                                                        column = 0;
                                                         isLeft = false;
                                                         isRight = true;
-                                                        jjj += 1;
-                                                        if (jjj == 0)
+                                                        row += 1;
+                                                        if (row == 0)
                                                         {
-                                                            jjj = labelNumY;
+                                                            row = labelNumY;
                                                             e.HasMorePages = true;
                                                             return;
                                                         }
@@ -737,15 +735,15 @@ namespace TelmeNex
                                             }
                                             else
                                             {
-                                                if (iii == labelNumX)
+                                                if (column == labelNumX)
                                                 {
-                                                    iii = 0;
+                                                    column = 0;
                                                     isLeft = false;
                                                     isRight = true;
-                                                    jjj -= 1;
-                                                    if (jjj == 0)
+                                                    row -= 1;
+                                                    if (row == 0)
                                                     {
-                                                        jjj = labelNumY;
+                                                        row = labelNumY;
                                                         e.HasMorePages = true;
                                                         return;
                                                     }
@@ -795,7 +793,7 @@ namespace TelmeNex
             // 1) * (LabelWidth + LabelDisX): with PaperLeft 10, LabelWidth 100 and LabelDisX 5,
             // column 3 starts at x 220.
             Bitmap bitmap = new Bitmap(width, height);
-            Graphics graphics = Graphics.FromImage((Image)bitmap);
+            Graphics graphics = Graphics.FromImage(bitmap);
             Pen pen1 = new Pen(System.Drawing.Color.Red, 3f);
             Font font = new Font("Arial", 50f);
             Brush brush = new SolidBrush(System.Drawing.Color.White);
