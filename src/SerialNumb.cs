@@ -159,11 +159,9 @@ namespace TelmeNex
                 // The fixed mode yields exactly one value, the start string, padded to the start's
                 // own width.
                 orginlNumbFirst.Add(DataStart);
-                foreach (string O1 in orginlNumbFirst)
+                foreach (string stre in orginlNumbFirst)
                 {
-                    string stre = O1;
-                    string s0 = null;
-                    s0 = stre;
+                    string s0 = stre;
                     // zero() returns the run of leading '0's in the reference string. One zero is
                     // prepended per character of that run until the value reaches the reference
                     // length. With reference "0007" and value "12", the zeros give "0012". A value
@@ -203,27 +201,23 @@ namespace TelmeNex
                     // JudgeOver returns -1, 0 or 1. A candidate is appended while it is less than
                     // or equal to DataEnd, so an exact hit on the end is included.
                     int judge = -1;
-                    int count = 0;
                     orginlNumbFirst.Add(DataStart);
                     while (judge <= 0)
                     {
-                        judge = JudgeOver(resultF(DataStart, DataSpace), DataEnd);
+                        judge = JudgeOver(AddHex(DataStart, DataSpace), DataEnd);
                         if (!(judge > 0))
                         {
-                            count++;
                             // DataStart is overwritten on each step. The padding below therefore
                             // takes its width and leading zeros from the last value generated, not
                             // from the original start.
-                            DataStart = resultF(DataStart, DataSpace);
+                            DataStart = AddHex(DataStart, DataSpace);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
                     //加补位
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         // Uses the leading zeros of the current DataStart, which by now is the
                         // last value appended.
                         foreach (char ch in zero(DataStart).ToCharArray())
@@ -244,11 +238,9 @@ namespace TelmeNex
                     for (int i = 0; i <= l; i++)
                         orginlNumbFirst.Add(Convert.ToString(start + i * space, 10));
                     //加补位
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataStart).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataStart.Length && s0.Length < DataStart.Length)
@@ -264,25 +256,21 @@ namespace TelmeNex
                 else if (DataRange == 3)
                 {
                     int judge = -1;
-                    int count = 0;
                     orginlNumbFirst.Add(DataStart);
                     while (judge <= 0)
                     {
-                        // Base-36 stepping uses lowercase digits through result2.
-                        judge = JudgeOver(result2(DataStart, DataSpace), DataEnd);
+                        // Base-36 stepping uses lowercase digits through AddBase36.
+                        judge = JudgeOver(AddBase36(DataStart, DataSpace), DataEnd);
                         if (!(judge > 0))
                         {
-                            count++;
-                            DataStart = result2(DataStart, DataSpace);
+                            DataStart = AddBase36(DataStart, DataSpace);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
                     //加补位
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataStart).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataStart.Length && s0.Length < DataStart.Length)
@@ -298,26 +286,22 @@ namespace TelmeNex
                 else
                 {
                     int judge = -1;
-                    int count = 0;
                     orginlNumbFirst.Add(DataStart);
                     while (judge <= 0)
                     {
                         // Any DataRange other than 0 to 3 steps in base 62 with digits 0-9, A-Z
                         // and a-z.
-                        judge = JudgeOver(result(DataStart, DataSpace), DataEnd);
+                        judge = JudgeOver(AddBase62(DataStart, DataSpace), DataEnd);
                         if (!(judge > 0))
                         {
-                            count++;
-                            DataStart = result(DataStart, DataSpace);
+                            DataStart = AddBase62(DataStart, DataSpace);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
                     //加补位
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataStart).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataStart.Length && s0.Length < DataStart.Length)
@@ -342,11 +326,9 @@ namespace TelmeNex
                     {
                         orginlNumbFirst.Add(Convert.ToString(start - i * space, 2));
                     }
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         // Descending values are padded to the width and leading zeros of DataEnd
                         // rather than DataStart.
                         foreach (char ch in zero(DataEnd).ToCharArray())
@@ -366,25 +348,21 @@ namespace TelmeNex
                     // Going down, a candidate is appended while it is greater than or equal to
                     // DataEnd.
                     int judge = 1;
-                    int count = 0;
                     orginlNumbFirst.Add(DataStart);
                     while (judge >= 0)
                     {
-                        // When a subtraction borrows past the top digit, resultF1 returns an empty
+                        // When a subtraction borrows past the top digit, SubtractHex returns an empty
                         // string. JudgeOver treats a shorter string as smaller, so the loop stops.
-                        judge = JudgeOver(resultF1(DataStart, DataSpace, DataEnd), DataEnd);
+                        judge = JudgeOver(SubtractHex(DataStart, DataSpace, DataEnd), DataEnd);
                         if (!(judge < 0))
                         {
-                            count++;
-                            DataStart = resultF1(DataStart, DataSpace, DataEnd);
+                            DataStart = SubtractHex(DataStart, DataSpace, DataEnd);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataEnd).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataEnd.Length && s0.Length < DataEnd.Length)
@@ -401,11 +379,9 @@ namespace TelmeNex
                 {
                     for (int i = 0; i <= l; i++)
                         orginlNumbFirst.Add(Convert.ToString(start - i * space, 10));
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataEnd).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataEnd.Length && s0.Length < DataEnd.Length)
@@ -421,24 +397,20 @@ namespace TelmeNex
                 else if (DataRange == 3)
                 {
                     int judge = 1;
-                    int count = 0;
                     orginlNumbFirst.Add(DataStart);
                     while (judge >= 0)
                     {
-                        // Base-36 stepping downward uses result4 with lowercase digits.
-                        judge = JudgeOver(result4(DataStart, DataSpace, DataEnd), DataEnd);
+                        // Base-36 stepping downward uses SubtractBase36 with lowercase digits.
+                        judge = JudgeOver(SubtractBase36(DataStart, DataSpace, DataEnd), DataEnd);
                         if (!(judge < 0))
                         {
-                            count++;
-                            DataStart = result4(DataStart, DataSpace, DataEnd);
+                            DataStart = SubtractBase36(DataStart, DataSpace, DataEnd);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataEnd).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataEnd.Length && s0.Length < DataEnd.Length)
@@ -454,24 +426,20 @@ namespace TelmeNex
                 else
                 {
                     int judge = 1;
-                    int count = 0;
                     orginlNumbFirst.Add(DataStart);
                     while (judge >= 0)
                     {
-                        // Any other DataRange steps downward in base 62 through result3.
-                        judge = JudgeOver(result3(DataStart, DataSpace, DataEnd), DataEnd);
+                        // Any other DataRange steps downward in base 62 through SubtractBase62.
+                        judge = JudgeOver(SubtractBase62(DataStart, DataSpace, DataEnd), DataEnd);
                         if (!(judge < 0))
                         {
-                            count++;
-                            DataStart = result3(DataStart, DataSpace, DataEnd);
+                            DataStart = SubtractBase62(DataStart, DataSpace, DataEnd);
                             orginlNumbFirst.Add(DataStart);
                         }
                     }
-                    foreach (string O1 in orginlNumbFirst)
+                    foreach (string stre in orginlNumbFirst)
                     {
-                        string stre = O1;
-                        string s0 = null;
-                        s0 = stre;
+                        string s0 = stre;
                         foreach (char ch in zero(DataEnd).ToCharArray())
                         {
                             if ((stre + ch).Length <= DataEnd.Length && s0.Length < DataEnd.Length)
@@ -493,12 +461,9 @@ namespace TelmeNex
         /// <param name="Start"></param>
         /// <param name="mid"长度为1></param>
         /// <returns></returns>
-        private string result(string Start, string mid)
+        private string AddBase62(string Start, string mid)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[mid.Length];
-            e = mid.ToCharArray();
+            char[] e = mid.ToCharArray();
             char[] result = new char[Start.Length];
             // Every position is overwritten in the loop below, so the nul fill never reaches the
             // output.
@@ -557,12 +522,9 @@ namespace TelmeNex
         /// <param name="Start"></param>
         /// <param name="mid"长度为1></param>
         /// <returns></returns>
-        private string result2(string Start, string mid)
+        private string AddBase36(string Start, string mid)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[mid.Length];
-            e = mid.ToCharArray();
+            char[] e = mid.ToCharArray();
             char[] result = new char[Start.Length];
             for (int i = 0; i < Start.Length; i++) result[i] = '\0';
             int count = 0;
@@ -613,12 +575,9 @@ namespace TelmeNex
         /// <param name="Start"></param>
         /// <param name="mid"长度为1></param>
         /// <returns></returns>
-        private string resultF(string Start, string mid)
+        private string AddHex(string Start, string mid)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[mid.Length];
-            e = mid.ToCharArray();
+            char[] e = mid.ToCharArray();
             char[] result = new char[Start.Length];
             for (int i = 0; i < Start.Length; i++) result[i] = '\0';
             int count = 0;
@@ -668,12 +627,9 @@ namespace TelmeNex
         /// <param name="mid"长度为1></param>
         /// <param name="End">结束数据</param>
         /// <returns></returns>
-        private string result3(string Start, string mid, string End)
+        private string SubtractBase62(string Start, string mid, string End)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[mid.Length];
-            e = mid.ToCharArray();
+            char[] e = mid.ToCharArray();
             char[] result = new char[Start.Length];
             for (int i = 0; i < Start.Length; i++) result[i] = '\0';
             int count = 0;
@@ -740,12 +696,9 @@ namespace TelmeNex
         /// <param name="mid"长度为1></param>
         /// <param name="End">结束数据</param>
         /// <returns></returns>
-        private string resultF1(string Start, string mid, string End)
+        private string SubtractHex(string Start, string mid, string End)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[mid.Length];
-            e = mid.ToCharArray();
+            char[] e = mid.ToCharArray();
             char[] result = new char[Start.Length];
             for (int i = 0; i < Start.Length; i++) result[i] = '\0';
             int count = 0;
@@ -799,12 +752,9 @@ namespace TelmeNex
         /// <param name="mid"长度为1></param>
         /// <param name="End">结束数据</param>
         /// <returns></returns>
-        private string result4(string Start, string mid, string End)
+        private string SubtractBase36(string Start, string mid, string End)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[mid.Length];
-            e = mid.ToCharArray();
+            char[] e = mid.ToCharArray();
             char[] result = new char[Start.Length];
             for (int i = 0; i < Start.Length; i++) result[i] = '\0';
             int count = 0;
@@ -860,10 +810,6 @@ namespace TelmeNex
         /// <param name="End"></param>
         private int  JudgeOver(string Start,string End)
         {
-            char[] f = new char[Start.Length];
-            f = Start.ToCharArray();
-            char[] e = new char[End.Length];
-            e = End.ToCharArray();
             if (Start.Length < End.Length)
                 return -1;
             else if (Start.Length == End.Length)
@@ -899,13 +845,12 @@ namespace TelmeNex
         /// <returns></returns>
         private string zero(string str)
         {
-            char[] pizs = null;
-            pizs = str.ToCharArray();
+            char[] chars = str.ToCharArray();
             int number = 0;
             string result = "";
-            foreach (char udha in pizs)
+            foreach (char ch in chars)
             {
-                if (udha == '0')
+                if (ch == '0')
                 {
                     number++;
                 }
