@@ -37,9 +37,9 @@ namespace TelmeNex
         /// <summary>
         /// Renders the element's text into a new bitmap sized for the chosen mode. The bitmap has a
         /// transparent background, or a black one with white text when the element is inverse. Also
-        /// updates abc.End_X when the text is on a single line.
+        /// updates textEle.End_X when the text is on a single line.
         /// </summary>
-        public static Bitmap GetWordImage(Graphics g1, int dx, int dy, float zoom, CsEleText abc)
+        public static Bitmap GetWordImage(Graphics g1, int dx, int dy, float zoom, CsEleText textEle)
         {
             float CharFormatMove = 0.0F;
             float textbitmapmax = 0.0F;
@@ -50,21 +50,20 @@ namespace TelmeNex
             SizeF size = new SizeF();
             SizeF align_size = new SizeF();
             RichTextBox rt = new RichTextBox();
-            rt.Rtf = abc.rtf;
+            rt.Rtf = textEle.rtf;
             string strword;
             strword = rt.Text;
             //输换字符串为数组
-            char[] wordDZ = new char[strword.Length];
-            wordDZ = strword.ToCharArray();
+            char[] wordDZ = strword.ToCharArray();
             // Scale between the graphics DPI and 672, e.g. 7 at 96 DPI; the font size is
             // multiplied by this and by zoom.
-            float KK = 672f / g1.DpiX;
+            float fontScale = 672f / g1.DpiX;
             //还原原始大小
             //创建字体对象
-            Font Myfont = new Font(abc.EFont.Name, abc.EFont.Size * KK * zoom, abc.EFont.Style);
+            Font Myfont = new Font(textEle.EFont.Name, textEle.EFont.Size * fontScale * zoom, textEle.EFont.Style);
             //创建画刷
             SolidBrush brush;
-            if (!abc.IsInverse)
+            if (!textEle.IsInverse)
             {
                 // The text colour is taken from the rich text's selection colour; inverse mode
                 // ignores it and draws white on black.
@@ -88,12 +87,11 @@ namespace TelmeNex
             }
 
             //计算占位图的宽和高
-            if (!abc.IsMultiLine)//不为多行模式
+            if (!textEle.IsMultiLine)//不为多行模式
             {
                 //判断第一个字符是否为字母,若为则向上，拉
-                string strEnglish = abc.EFont.Name;
-                char[] cEnglish = new char[strEnglish.Length];
-                cEnglish = strEnglish.ToCharArray();
+                string strEnglish = textEle.EFont.Name;
+                char[] cEnglish = strEnglish.ToCharArray();
                 // Reads the first character of the font name, so the name must not be empty. A
                 // Latin-initial name lifts the text by a tenth of the font height, any other by a
                 // twentieth.
@@ -107,34 +105,34 @@ namespace TelmeNex
                 }
 
 
-                if (abc.WordSpcace > 0)
+                if (textEle.WordSpcace > 0)
                 {
                     align_size = g1.MeasureString(strword, Myfont);
                     // Difference between measuring the whole string and summing single characters;
                     // it is spread over the gaps so that per-character drawing matches
                     // whole-string width.
                     ItemWidthMove = align_size.Width - ItemWidth;
-                    ItemWidth = ItemWidth + abc.WordSpcace *
+                    ItemWidth = ItemWidth + textEle.WordSpcace *
                                             Math.Max(strword.Length - 1, 0) * zoom + ItemWidthMove + 1;
                     ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
                     // Spreads the correction evenly over the Length-1 gaps between characters.
-                    ItemWidthMove = (float)(ItemWidthMove / (strword.Length - 1));
+                    ItemWidthMove = ItemWidthMove / (strword.Length - 1);
                     // Writes the right edge back to the element in unzoomed units.
-                    abc.End_X = abc.Start_X + (int)(ItemWidth / zoom);
+                    textEle.End_X = textEle.Start_X + (int)(ItemWidth / zoom);
                     if (strword.Length <= 1) ItemWidthMove = 0f;
                     // The bitmap height is font size × 10 × zoom, independent of the measured
                     // height.
                     Bitmap bitmap = new Bitmap((int)(ItemWidth - ItemWidthMove + 0.5), 
 
-                        (int)(abc.EFont.Size * 10 * zoom));
+                        (int)(textEle.EFont.Size * 10 * zoom));
                     bitmap.SetResolution(g1.DpiX, g1.DpiY);
                     Graphics g = Graphics.FromImage(bitmap);
                     g.Clear(Color.Transparent);
                     System.Drawing.Drawing2D.GraphicsPath TransPath = new System.Drawing.Drawing2D.GraphicsPath();
-                    Rectangle rt111 = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                    TransPath.AddRectangle(rt111);
+                    Rectangle bounds = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                    TransPath.AddRectangle(bounds);
                     SolidBrush brushTran;
-                    if (!abc.IsInverse)
+                    if (!textEle.IsInverse)
                         brushTran = new SolidBrush(Color.Transparent);
                     else
                         brushTran = new SolidBrush(Color.Black);
@@ -147,15 +145,14 @@ namespace TelmeNex
                         }
                         else
                         {
-                            SizeF sz = new SizeF();
-                            sz = g1.MeasureString(wordDZ[i - 1].ToString(), Myfont);
+                            SizeF sz = g1.MeasureString(wordDZ[i - 1].ToString(), Myfont);
                             CharFormatMove = CharFormatMove + sz.Width +
                                             ItemWidthMove;
                             // x = spacing·i·zoom plus the widths of earlier characters and their
                             // corrections. With spacing 2, zoom 1, width 10 and correction 1, the
                             // third character lands at 4 + 22 = 26.
                             g.DrawString(wordDZ[i].ToString(), Myfont, brush,
-                                 abc.WordSpcace * i * zoom + CharFormatMove, 
+                                 textEle.WordSpcace * i * zoom + CharFormatMove, 
                                  (int)ItemHeightMove);
 
                         }
@@ -172,18 +169,18 @@ namespace TelmeNex
                     // With no extra spacing the string is drawn in one call at its measured width.
                     align_size = g1.MeasureString(strword, Myfont);
                     ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
-                    abc.End_X = abc.Start_X + (int)(align_size.Width / zoom);
+                    textEle.End_X = textEle.Start_X + (int)(align_size.Width / zoom);
                     Bitmap bitmap = new Bitmap(Math.Max((int)align_size.Width, 1),
 
-                        (int)(abc.EFont.Size * 10 * zoom));
+                        (int)(textEle.EFont.Size * 10 * zoom));
                     bitmap.SetResolution(g1.DpiX, g1.DpiY);
                     Graphics g = Graphics.FromImage(bitmap);
                     g.Clear(Color.Transparent);
                     System.Drawing.Drawing2D.GraphicsPath TransPath = new System.Drawing.Drawing2D.GraphicsPath();
-                    Rectangle rt111 = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                    TransPath.AddRectangle(rt111);
+                    Rectangle bounds = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                    TransPath.AddRectangle(bounds);
                     SolidBrush brushTran;
-                    if (!abc.IsInverse)
+                    if (!textEle.IsInverse)
                     {
                         brushTran = new SolidBrush(Color.Transparent);
                     }
@@ -192,7 +189,7 @@ namespace TelmeNex
                         brushTran = new SolidBrush(Color.Black);
                     }
                     g.FillPath(brushTran, TransPath);
-                    g.DrawString(strword.ToString(), Myfont, brush, 0,
+                    g.DrawString(strword, Myfont, brush, 0,
                         (int)ItemHeightMove);
                     g.Dispose();
                     TransPath.Dispose();
@@ -207,16 +204,16 @@ namespace TelmeNex
             {
                 align_size = g1.MeasureString(strword, Myfont);
                 ItemWidthMove = align_size.Width - ItemWidth;
-                ItemWidth = ItemWidth + abc.WordSpcace * (strword.Length - 1) * zoom + ItemWidthMove + 1;
+                ItemWidth = ItemWidth + textEle.WordSpcace * (strword.Length - 1) * zoom + ItemWidthMove + 1;
                 ItemHeight = align_size.Height + 1;//部分字符为中，高度会增加很多
                 float width = 0f;
                 float height = 0f;
                 // The wrap width is never smaller than the widest character, so any line can hold
                 // at least one character.
-                if (textbitmapmax > Math.Abs(abc.End_X - abc.Start_X) * zoom)
+                if (textbitmapmax > Math.Abs(textEle.End_X - textEle.Start_X) * zoom)
                     width = textbitmapmax;
                 else
-                    width = Math.Abs(abc.End_X - abc.Start_X) * zoom;
+                    width = Math.Abs(textEle.End_X - textEle.Start_X) * zoom;
                 float temp = 0f;
                 height = align_size.Height;
                 ItemWidthMove /= strword.Length - 1;
@@ -227,10 +224,10 @@ namespace TelmeNex
                 for (int i = 0; i < strword.Length; i++)
                 {
                     size = g1.MeasureString(wordDZ[i].ToString(), Myfont);
-                    temp += size.Width + abc.WordSpcace * zoom + ItemWidthMove;
+                    temp += size.Width + textEle.WordSpcace * zoom + ItemWidthMove;
                     if (temp > width)
                     {
-                        if (size.Width + abc.WordSpcace * zoom + ItemWidthMove > width)
+                        if (size.Width + textEle.WordSpcace * zoom + ItemWidthMove > width)
                             break;
                         height += g1.MeasureString("中", Myfont).Height * 4 / 5f;
                         temp = 0;
@@ -243,10 +240,10 @@ namespace TelmeNex
                 Graphics g = Graphics.FromImage(bitmap);
                 g.Clear(Color.Transparent);
                 System.Drawing.Drawing2D.GraphicsPath TransPath = new System.Drawing.Drawing2D.GraphicsPath();
-                Rectangle rt112 = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
-                TransPath.AddRectangle(rt112);
+                Rectangle bounds = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                TransPath.AddRectangle(bounds);
                 SolidBrush brushTran;
-                if (!abc.IsInverse)
+                if (!textEle.IsInverse)
                 {
                     brushTran = new SolidBrush(Color.Transparent);
                 }
@@ -255,29 +252,29 @@ namespace TelmeNex
                     brushTran = new SolidBrush(Color.Black);
                 }
                 g.FillPath(brushTran, TransPath);
-                SizeF ii = new SizeF();
+                SizeF charSize = new SizeF();
                 char c = '中';
                 for (int i = 0; i < strword.Length; i++)
                 {
-                    ii = g1.MeasureString(wordDZ[i].ToString(), Myfont);
+                    charSize = g1.MeasureString(wordDZ[i].ToString(), Myfont);
 
                     if (i == 0)
                     {
-                        CharFormatMove = ii.Width + abc.WordSpcace * zoom +
+                        CharFormatMove = charSize.Width + textEle.WordSpcace * zoom +
                                         ItemWidthMove;
                         // Line pitch is 4/5 of the height of a CJK sample glyph; ItemHeightMove
                         // tracks the bottom of the current line.
-                        ItemHeightMove = new SizeF(g.MeasureString(c.ToString(), Myfont)).Height * 4 / 5f;
+                        ItemHeightMove = g.MeasureString(c.ToString(), Myfont).Height * 4 / 5f;
                         g.DrawString(wordDZ[0].ToString(), Myfont, brush, 0,
                             0);
                     }
                     else
                     {
-                        CharFormatMove += ii.Width + abc.WordSpcace * zoom +
+                        CharFormatMove += charSize.Width + textEle.WordSpcace * zoom +
                                         ItemWidthMove;
                         // Advanced speculatively for every character; the non-wrapping branch
                         // below subtracts it back.
-                        ItemHeightMove += new SizeF(g.MeasureString(c.ToString(), Myfont)).Height * 4 / 5f;
+                        ItemHeightMove += g.MeasureString(c.ToString(), Myfont).Height * 4 / 5f;
                         if (CharFormatMove > width)
                         {
                             // Drawing stops once the next line would fall below the bitmap.
@@ -285,7 +282,7 @@ namespace TelmeNex
                             {
                                 break;
                             }
-                            CharFormatMove = ii.Width + abc.WordSpcace * zoom +
+                            CharFormatMove = charSize.Width + textEle.WordSpcace * zoom +
                                         ItemWidthMove;
                             // A character wider than a whole line ends drawing.
                             if (CharFormatMove > width)
@@ -295,15 +292,15 @@ namespace TelmeNex
                             else
                             {
                                 g.DrawString(wordDZ[i].ToString(), Myfont, brush, 0,
-                                ItemHeightMove - new SizeF(g.MeasureString(c.ToString(), Myfont)).Height * 4 / 5f);
+                                ItemHeightMove - g.MeasureString(c.ToString(), Myfont).Height * 4 / 5f);
                             }
                         }
                         else
                         {
-                            ItemHeightMove -= new SizeF(g.MeasureString(c.ToString(), Myfont)).Height * 4 / 5f;
+                            ItemHeightMove -= g.MeasureString(c.ToString(), Myfont).Height * 4 / 5f;
                             g.DrawString(wordDZ[i].ToString(), Myfont, brush,
-                                CharFormatMove - ii.Width - abc.WordSpcace * zoom - ItemWidthMove,
-                                ItemHeightMove - new SizeF(g.MeasureString(c.ToString(), Myfont)).Height * 4 / 5f);
+                                CharFormatMove - charSize.Width - textEle.WordSpcace * zoom - ItemWidthMove,
+                                ItemHeightMove - g.MeasureString(c.ToString(), Myfont).Height * 4 / 5f);
                         }
                     }
                 }

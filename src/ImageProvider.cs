@@ -28,16 +28,16 @@ namespace TelmeNex
             // the source ratio. A 400x200 source asked for 300x500 gives 250 high and 500 wide.
             if (isOriginal)
             {
-                float i = (float)(Convert.ToDouble(ImgInput.Width) / Convert.ToDouble(ImgInput.Height));
+                float ratio = (float)(Convert.ToDouble(ImgInput.Width) / Convert.ToDouble(ImgInput.Height));
                 if (width > height)
                 {
                     targetWidth = width;
-                    targetHeight = (int)(targetWidth / i);
+                    targetHeight = (int)(targetWidth / ratio);
                 }
                 else
                 {
                     targetHeight = height;
-                    targetWidth = (int)(targetHeight * i);
+                    targetWidth = (int)(targetHeight * ratio);
                 }
             }
             else
@@ -102,9 +102,9 @@ namespace TelmeNex
                     g = System.Drawing.Graphics.FromImage(fSource);
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                    Rectangle sGamma = new Rectangle((iSourceWidth - iSourceHeight) / 2, 0, iSourceHeight, iSourceHeight);
-                    Rectangle dGamma = new Rectangle(0, 0, iSourceHeight, iSourceHeight);
-                    g.DrawImage(iSource, dGamma, sGamma, System.Drawing.GraphicsUnit.Pixel);
+                    Rectangle srcRect = new Rectangle((iSourceWidth - iSourceHeight) / 2, 0, iSourceHeight, iSourceHeight);
+                    Rectangle destRect = new Rectangle(0, 0, iSourceHeight, iSourceHeight);
+                    g.DrawImage(iSource, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
                     // After the crop, both sizes equal the square side, so the scaling step below
                     // sees a square.
                     iSourceWidth = iSourceHeight;
@@ -115,9 +115,9 @@ namespace TelmeNex
                     g = System.Drawing.Graphics.FromImage(fSource);
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                    Rectangle sGamma = new Rectangle(0, (iSourceHeight - iSourceWidth) / 2, iSourceWidth, iSourceWidth);
-                    Rectangle dGamma = new Rectangle(0, 0, iSourceWidth, iSourceWidth);
-                    g.DrawImage(iSource, dGamma, sGamma, System.Drawing.GraphicsUnit.Pixel);
+                    Rectangle srcRect = new Rectangle(0, (iSourceHeight - iSourceWidth) / 2, iSourceWidth, iSourceWidth);
+                    Rectangle destRect = new Rectangle(0, 0, iSourceWidth, iSourceWidth);
+                    g.DrawImage(iSource, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
                     iSourceHeight = iSourceWidth;
                 }
                 iSource = (System.Drawing.Image)fSource.Clone();
@@ -155,9 +155,9 @@ namespace TelmeNex
             n = System.Drawing.Graphics.FromImage(ImgNew);   //创建绘图面
             n.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;   //设置输出的图片的质量
             n.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            Rectangle sGamma = new Rectangle(Rect.X, Rect.Y, Rect.Width, Rect.Height);//原图片哪部分图像需要截取
-            Rectangle dGamma = new Rectangle(0, 0, Rect.Width, Rect.Height);//截取后绘制到的目标区域
-            n.DrawImage(iSource, dGamma, sGamma, System.Drawing.GraphicsUnit.Pixel);
+            Rectangle srcRect = new Rectangle(Rect.X, Rect.Y, Rect.Width, Rect.Height);//原图片哪部分图像需要截取
+            Rectangle destRect = new Rectangle(0, 0, Rect.Width, Rect.Height);//截取后绘制到的目标区域
+            n.DrawImage(iSource, destRect, srcRect, System.Drawing.GraphicsUnit.Pixel);
             n.Dispose();
             iSource.Dispose();
 
