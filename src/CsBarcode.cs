@@ -171,7 +171,6 @@ namespace TelmeNex
 
         public override void ShowEle()
         {
-            BarCodeEleParm tmpParm = new BarCodeEleParm();
             FormBarCodePro barProDlg = new FormBarCodePro(this);
             barProDlg.tabControl1.SelectedIndex = 0;
             if (this.Isrotate)
@@ -220,9 +219,9 @@ namespace TelmeNex
                 tmpnAccuracy = 1;
             }
 
-            int tmuZoom = tmpnAccuracy * this.nZoom;
+            int tmpZoom = tmpnAccuracy * this.nZoom;
             int nH = (int)(this.nHeight * zoom);
-            this.BarCodeImg = mycode.PictureShow(tmpnAccuracy, tmuZoom, nH);
+            this.BarCodeImg = mycode.PictureShow(tmpnAccuracy, tmpZoom, nH);
 
             //与批次打印的兼容
             if (P_DPI > 100 && g.DpiX < 100 && BarCodeImg != null)//打印分辨率大于100DPI并且显示分辨率小于100DPI从显示分辨率强制转换成打印分辨率1：1显示
@@ -233,11 +232,11 @@ namespace TelmeNex
                 {
                     tmpnAccuracy = 1;
                 }
-                tmuZoom = tmpnAccuracy * this.nZoom;
+                tmpZoom = tmpnAccuracy * this.nZoom;
                 // For example, nHeight 100 at P_DPI 300 gives 118.
                 nH = (int)(this.nHeight * P_DPI / 254f);
 
-                 Bitmap TmpImg = mycode.PictureShow(tmpnAccuracy, tmuZoom, nH);
+                 Bitmap TmpImg = mycode.PictureShow(tmpnAccuracy, tmpZoom, nH);
                  
                  //强制缩放到指定z倍率
                  Bitmap tmpimgScaled = new Bitmap((int)(TmpImg.Width * zoom * 254f / P_DPI), (int)(TmpImg.Height * zoom * 254f / P_DPI));
@@ -327,7 +326,7 @@ namespace TelmeNex
                     }
                 }
                 // The image is already zoomed, so it is drawn at its own pixel size.
-                g.DrawImage(BarCodeImg as Image, (int)((Start_X + dx) * zoom), (int)((Start_Y + dy) * zoom), BarCodeImg.Width, BarCodeImg.Height);
+                g.DrawImage(BarCodeImg, (int)((Start_X + dx) * zoom), (int)((Start_Y + dy) * zoom), BarCodeImg.Width, BarCodeImg.Height);
             }
             if (this.showBorder)
                 g.DrawRectangle(dPen, (Start_X + dx) * zoom, (Start_Y + dy) * zoom,

@@ -250,8 +250,8 @@ namespace TelmeNex
         {
             double rad = RotAng * Math.PI / 180;
 
-            double rsin = Math.Sin((double)rad);
-            double rcos = Math.Cos((double)rad);
+            double rsin = Math.Sin(rad);
+            double rcos = Math.Cos(rad);
             float x = (float)(p.X * rcos - p.Y * rsin);
             float y = (float)(p.Y * rcos + p.X * rsin);
             return new PointF(x, y);

@@ -114,8 +114,7 @@ namespace TelmeNex
                 {
                     // If the file cannot be read as an image, the exception is swallowed and img
                     // is unchanged.
-                    Bitmap TempImg = new Bitmap(img_path);
-                    this.img = TempImg;
+                    this.img = new Bitmap(img_path);
                 }
                 catch
                 {
@@ -177,7 +176,7 @@ namespace TelmeNex
         /// <param name="P_DPI">打印系统的DPI与</param>
         public override void DrawElement(Graphics g, int dx, int dy, float zoom, int P_DPI)
         {
-            Pen p = new Pen(this.penColor, (float)(int)base.ZoomPenWidth(zoom));
+            Pen p = new Pen(this.penColor, (int)base.ZoomPenWidth(zoom));
             p.DashStyle = this.dashStyle;
             if (this.IsSelected)//如果被选择
             {
@@ -323,7 +322,7 @@ namespace TelmeNex
                 F_img = null;
                 T_img.SetResolution(g.DpiX, g.DpiY);
                 // The image is drawn at its own pixel size, since it was already scaled by the zoom.
-                g.DrawImage(T_img, (float)((Start_X + dx) * zoom), (float)((Start_Y + dy) * zoom),(float)(T_img.Width),(float)(T_img.Height));
+                g.DrawImage(T_img, (Start_X + dx) * zoom, (Start_Y + dy) * zoom,(float)(T_img.Width),(float)(T_img.Height));
             }
             if (IsSelected) base.DrawElement(g, dx, dy, zoom, P_DPI);
         }

@@ -205,7 +205,7 @@ namespace TelmeNex
         public override void DrawElement(Graphics g, int dx, int dy, float zoom, int P_DPI)
         {
             Brush Brh = base.GetBrush(dx, dy);
-            Pen p = new Pen(this.penColor, (float)(int)base.ZoomPenWidth(zoom));
+            Pen p = new Pen(this.penColor, (int)base.ZoomPenWidth(zoom));
             p.DashStyle = this.dashStyle;
             if (this.IsSelected)//如果被选择
             {
@@ -231,13 +231,13 @@ namespace TelmeNex
                         // The text is rendered and rotated once, only to measure how much the
                         // rotation grows the height. RotaScale is that growth factor.
                         this.fordraw = ConVT.GetWordImage(g, 0, 0, zoom, this);
-                        int x = this.fordraw.Height;
+                        int oheight = this.fordraw.Height;
                         Bitmap unrotated = fordraw;
                         fordraw = (Bitmap)ConVT.Rotate(this.fordraw, this.RotationAngle,RotateBase);
                         unrotated.Dispose();
-                        this.RotaScale = ((float)this.fordraw.Height) / ((float)x);
+                        this.RotaScale = ((float)this.fordraw.Height) / ((float)oheight);
                         fordraw.Dispose();
-                        End_Y = Start_Y + (int)(((int)(((float)EFont.Size) * 10f + 0.5)) * this.RotaScale + 0.5f);
+                        End_Y = Start_Y + (int)(((int)(EFont.Size * 10f + 0.5)) * this.RotaScale + 0.5f);
                         End_Y_Op = End_Y;
                     }
 
@@ -341,17 +341,17 @@ namespace TelmeNex
                 else
                 {
                     fordraw = ConVT.GetWordImage(g, 0, 0, zoom, this);
-                    Bitmap test = ConVT.GetWordImage(g, 0, 0, P_DPI * 2 / 254f, this);
+                    Bitmap highRes = ConVT.GetWordImage(g, 0, 0, P_DPI * 2 / 254f, this);
                     // The target bitmap takes its size from the zoom-scaled render, so the
                     // on-screen size does not depend on the higher-resolution pass.
                     Bitmap temp1 = new Bitmap(fordraw.Width, fordraw.Height);
                     Graphics tem1 = Graphics.FromImage(temp1);
-                    tem1.DrawImage(test, 0, 0, temp1.Width, temp1.Height);
+                    tem1.DrawImage(highRes, 0, 0, temp1.Width, temp1.Height);
                     fordraw.Dispose();
                     fordraw = null;
                     fordraw = (Bitmap)temp1.Clone();
                     temp1.Dispose();
-                    test.Dispose();
+                    highRes.Dispose();
                     tem1.Dispose();
                 }
             }

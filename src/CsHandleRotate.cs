@@ -25,8 +25,8 @@ namespace TelmeNex
             //半高
             half_h = (e.End_Y - e.Start_Y) / 2;
             //控制点离中心25
-            PointF c = new PointF(0, -25);
-            PointF p3 = RotatePoint(c, e.GetRotationAngle());
+            PointF offset = new PointF(0, -25);
+            PointF p3 = RotatePoint(offset, e.GetRotationAngle());
             half_w+= p3.X;
             half_h+= p3.Y;
             //-2使点中心在点上
@@ -61,9 +61,9 @@ namespace TelmeNex
             half_h = (End_Y - Start_Y) / 2;
             // Opposite sign to the offset in ModifyDirection, so the dot and dashed line run from
             // the handle back toward the element.
-            PointF c = new PointF(0, 25);
+            PointF offset = new PointF(0, 25);
             //计算控制点坐标
-            PointF p3 = RotatePoint(c, RotationAngle);
+            PointF p3 = RotatePoint(offset, RotationAngle);
 
             p3.X = p3.X + Start_X;
             p3.Y = p3.Y + Start_Y;
