@@ -15,7 +15,7 @@ namespace TelmeNex
             private OpenFileDialog op = null;
             private string strFilePath = null;
             private String extension = null;
-            private String apppath;
+            private String excelPath;
         #endregion
             
         /// <summary>
@@ -77,7 +77,7 @@ namespace TelmeNex
                 {
                     // This must be set before GetExcelSheetNames and the selection handler run,
                     // since both build their connection string from it.
-                    apppath = op.FileName;
+                    excelPath = op.FileName;
                     strFilePath = op.FileName;
                     // An unreadable workbook or a missing provider gives no sheet names.
                     if (GetExcelSheetNames() == null)
@@ -155,8 +155,7 @@ namespace TelmeNex
                         {
                             if (lines[i].Length != 0)
                             {
-                                string s = lines[i].ToString();
-                                dataGridView1[0, v].Value = s;
+                                dataGridView1[0, v].Value = lines[i];
                                 v++;
                             }
                             else
@@ -274,7 +273,7 @@ namespace TelmeNex
             DataTable dt = null; 
             try
             {
-                string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source =" + apppath + ";Extended Properties=Excel 8.0";
+                string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source =" + excelPath + ";Extended Properties=Excel 8.0";
                 objConn = new OleDbConnection(strConn);
                 objConn.Open();
                 dt = objConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
@@ -317,7 +316,7 @@ namespace TelmeNex
         {
             try
             {
-                string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source =" + apppath + ";Extended Properties=Excel 8.0";
+                string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Persist Security Info=False;Data Source =" + excelPath + ";Extended Properties=Excel 8.0";
                 if (extension != ".xls")
                     strConn = (extension == ".accdb" ? "Provider=Microsoft.ACE.OLEDB.12.0" : "Provider=Microsoft.Jet.OLEDB.4.0") + ";Data Source=" + strFilePath;
                 OleDbConnection objConn = new OleDbConnection(strConn);

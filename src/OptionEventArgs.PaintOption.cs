@@ -9,9 +9,9 @@ namespace TelmeNex
     {
         public OnPaintOption PaintOption;
 
-        public OptionEventArgs(OnPaintOption s)
+        public OptionEventArgs(OnPaintOption paintOption)
         {
-            this.PaintOption = s;
+            this.PaintOption = paintOption;
         }
     }
 }

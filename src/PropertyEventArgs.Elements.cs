@@ -14,13 +14,13 @@ namespace TelmeNex
 
         /// <summary>
         /// The argument order is redo then undo, the reverse of the field order, so callers must
-        /// pass r before u.
+        /// pass redoable before undoable.
         /// </summary>
-        public PropertyEventArgs(CsEleBase[] a, bool r, bool u)
+        public PropertyEventArgs(CsEleBase[] elements, bool redoable, bool undoable)
         {
-            this.ele = a;
-            this.Undoable = u;
-            this.Redoable = r;
+            this.ele = elements;
+            this.Undoable = undoable;
+            this.Redoable = redoable;
         }
     }
 }

@@ -9,10 +9,10 @@ namespace TelmeNex
 		/// <summary>
 		/// 构造函数 
 		/// </summary>
-		public TxtEleParm(FormTextPro cc)
+		public TxtEleParm(FormTextPro textForm)
 		{
 			// The text property form is held by reference and is not copied.
-			ctext=cc;
+			ctext=textForm;
 		}
 		~TxtEleParm()
 		{}

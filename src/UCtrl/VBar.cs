@@ -31,9 +31,9 @@ namespace TelmeNex.UCtrl
             _pixcelPerCmm = 1;
         }
 
-        public void deltaYChange(int x)
+        public void deltaYChange(int y)
         {
-            deltaY = x;
+            deltaY = y;
             DrawBar();
         }
         private void VBar_Paint(object sender, PaintEventArgs e)
