@@ -388,6 +388,14 @@ namespace TelmeNex
             }
             else RotaScale = 1f;
 
+            if (!IsMultiLine)
+            {
+                // Single-line width always follows the rendered image width, converted back from
+                // zoomed pixels and rounded; it is set before the fill, so a turned text's fill
+                // covers its turned box.
+                End_X = Start_X + (int)(fordraw.Width / zoom + 0.5);
+                End_X_Op = End_X;
+            }
             if (filled)
             {
                 g.FillRectangle(Brh, ((float)(Start_X + dx)) * zoom, ((float)(Start_Y + dy)) * zoom, ((float)Width) * zoom, ((float)Height) * zoom);
@@ -422,13 +430,6 @@ namespace TelmeNex
                     End_X_Op = End_X;
                 }
 
-            }
-            else
-            {
-                // Single-line width always follows the rendered image width, converted back from
-                // zoomed pixels and rounded.
-                End_X = Start_X + (int)(fordraw.Width / zoom + 0.5);
-                End_X_Op = End_X;
             }
             // A selected element always gets a border, in semi-transparent red, even when
             // showBorder is off.

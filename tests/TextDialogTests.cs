@@ -269,6 +269,26 @@ namespace TelmeNex.Tests
                     if (c.R < 80 && c.G < 80 && c.B < 80) dark++;
                 }
             Assert.True(yellow > 0 && dark > 0, yellow + " yellow, " + dark + " dark");
+
+            // Turned 90°, the fill covers the turned box, not the unturned text's width.
+            Dialogs.Drive<FormTextPro>(() => board.Draw(OnPaintOption.TextBox, 200, 20, 300, 80), f =>
+            {
+                Dialogs.Find<RichTextBox>(f, "richTextBox1").Text = "Turn AB12";
+                Dialogs.Find<NumericUpDown>(f, "nudAngle").Value = 90;
+                Dialogs.Click(f, "OK");
+            });
+            board.FillColor(Color.Yellow);
+            CsEleBase turned = board.sPaintBoard.SelectedElement;
+            board.sPaintBoard.ClearSelecectFlag();
+            board.DoReFresh(true);
+            int outside = 0;
+            for (int x = 200; x < board.WinGridBmp.Width; x++)
+                for (int y = 0; y < board.WinGridBmp.Height; y++)
+                {
+                    Color c = board.WinGridBmp.GetPixel(x, y);
+                    if (c.R > 200 && c.G > 200 && c.B < 80 && (x > turned.End_X / 2 || y > turned.End_Y / 2)) outside++;
+                }
+            Assert.Equal(0, outside);
         }
 
         [Fact]
